@@ -1,0 +1,48 @@
+namespace Windows.Win32
+{
+	/// <summary>
+	/// Helpers for ID3D11ShaderResourceView: private data keyed by a pinned Guid, plus reading the
+	/// view descriptor into an `out` struct.
+	/// </summary>
+	[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.205+c676a8cdc6.RR")]
+	internal static class Graphics_Direct3D11_ID3D11ShaderResourceView_Extensions
+	{
+		/// <summary>
+		/// pDataSize goes in as the capacity of pData and comes back as the size the view reports.
+		/// </summary>
+		internal unsafe static void GetPrivateData(this global::Windows.Win32.Graphics.Direct3D11.ID3D11ShaderResourceView @this, in global::System.Guid guid, ref uint pDataSize, void* pData)
+		{
+			fixed (global::System.Guid* guid2 = &guid)
+			{
+				@this.GetPrivateData(guid2, ref pDataSize, pData);
+			}
+		}
+
+		internal unsafe static void SetPrivateData(this global::Windows.Win32.Graphics.Direct3D11.ID3D11ShaderResourceView @this, in global::System.Guid guid, uint DataSize, void* pData)
+		{
+			fixed (global::System.Guid* guid2 = &guid)
+			{
+				@this.SetPrivateData(guid2, DataSize, pData);
+			}
+		}
+
+		internal unsafe static void SetPrivateDataInterface(this global::Windows.Win32.Graphics.Direct3D11.ID3D11ShaderResourceView @this, in global::System.Guid guid, object pData)
+		{
+			fixed (global::System.Guid* guid2 = &guid)
+			{
+				@this.SetPrivateDataInterface(guid2, pData);
+			}
+		}
+
+		/// <summary>
+		/// The caller's D3D11_SHADER_RESOURCE_VIEW_DESC is pinned and filled in place by the view.
+		/// </summary>
+		internal unsafe static void GetDesc(this global::Windows.Win32.Graphics.Direct3D11.ID3D11ShaderResourceView @this, out global::Windows.Win32.Graphics.Direct3D11.D3D11_SHADER_RESOURCE_VIEW_DESC pDesc)
+		{
+			fixed (global::Windows.Win32.Graphics.Direct3D11.D3D11_SHADER_RESOURCE_VIEW_DESC* pDesc2 = &pDesc)
+			{
+				@this.GetDesc(pDesc2);
+			}
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using System.CodeDom.Compiler;
+using System.Runtime.InteropServices;
+
+namespace Windows.Win32.Graphics.Direct3D11;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.205+c676a8cdc6.RR")]
+internal struct D3D11_DEPTH_STENCIL_VIEW_DESC
+{
+    public Windows.Win32.Graphics.Dxgi.Common.DXGI_FORMAT Format;
+
+    public D3D11_DSV_DIMENSION ViewDimension;
+
+    public uint Flags;
+
+    public _Anonymous_e__Union Anonymous;
+
+    [StructLayout(LayoutKind.Explicit)]
+    [GeneratedCode("Microsoft.Windows.CsWin32", "0.3.205+c676a8cdc6.RR")]
+    public struct _Anonymous_e__Union
+    {
+        [FieldOffset(0)]
+        public D3D11_TEX1D_DSV Texture1D;
+
+        [FieldOffset(0)]
+        public D3D11_TEX1D_ARRAY_DSV Texture1DArray;
+
+        [FieldOffset(0)]
+        public D3D11_TEX2D_DSV Texture2D;
+
+        [FieldOffset(0)]
+        public D3D11_TEX2D_ARRAY_DSV Texture2DArray;
+
+        [FieldOffset(0)]
+        public D3D11_TEX2DMS_DSV Texture2DMS;
+
+        [FieldOffset(0)]
+        public D3D11_TEX2DMS_ARRAY_DSV Texture2DMSArray;
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Globalization;
+using NorvoNia.Specials;
+using Microsoft.Maui.Controls;
+
+namespace NorvoNia.Maui.Infrastructure.Converters
+{
+
+	public class DivideValueConverter: ConverterBase
+    {
+        public override object OnValueReceived(object value, Type targetType, object parameter,
+            CultureInfo culture)
+        {
+            // A parameter of zero gives infinity for double and float, and throws for decimal or
+            // int results.
+            var val = parameter.ToString().ToDouble();
+            if (value is double)
+            {
+                var res = (double) value;
+                return res / val;
+            }
+
+            if (value is float)
+            {
+                var res = (float) value;
+                return (float) (res / val);
+            }
+
+            if (value is decimal)
+            {
+                var res = (decimal) value;
+                // Decimals go through double, so precision beyond double's is lost.
+                return (decimal) ((double) res / val);
+            }
+
+            if (value is int)
+            {
+                var res = (int) value;
+                // The quotient is truncated toward zero, e.g. 7 / 2 gives 3.
+                return (int) (res / val);
+            }
+
+            return value;
+        }
+    }
+}
