@@ -8,6 +8,9 @@ namespace RenleVik.SDK.Enums
         Idle,
         Processing,
         Failed,
-        Success
+        Success,
+        Detecting,
+        Loaded,
+        LoadedWithError
     }
 }

@@ -8,6 +8,7 @@ namespace RenleVik.SDK.Enums
         NotLoaded,
         Loading,
         Loaded,
-        Failed
+        Failed,
+        LoadingFailed
     }
 }
