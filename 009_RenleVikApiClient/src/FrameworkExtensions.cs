@@ -52,7 +52,7 @@ namespace RenleVik.ApiClient
             var tmp = JsonConvert.SerializeObject(source, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Error = HandleDeserializationError });
             return DeserializeObject<T>(tmp, resolver, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Error = HandleDeserializationError });
         }
-        public static T? DeserializeObject<T>(string json, DefaultContractResolver resolver, JsonSerializerSettings? options = null)
+        public static T? DeserializeObject<T>(this string json, DefaultContractResolver resolver, JsonSerializerSettings? options = null)
         {
             return JsonConvert.DeserializeObject<T>(json, new JsonSerializerSettings() { ContractResolver = resolver });
         }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 
-namespace RenleVik.ApiClient.Models
+namespace RenleVik.ApiClient
 {
     /// <summary>
     /// One titled text block of an article, with its own image list. Id maps "_id".

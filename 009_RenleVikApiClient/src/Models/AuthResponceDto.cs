@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using RenleVik.ApiClient.Models;
 
-namespace RenleVik.ApiClient.Models
+namespace RenleVik.ApiClient
 {
     /// <summary>
     /// Authentication reply with the session, popular insects and user flags. Success and Message

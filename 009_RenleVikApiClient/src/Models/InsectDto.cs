@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using RenleVik.ApiClient.Models;
 
-namespace RenleVik.ApiClient.Models
+namespace RenleVik.ApiClient
 {
     /// <summary>
     /// Summary insect record used in popular and search replies. InsectFullDto extends it for

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using RenleVik.ApiClient.Models;
 
-namespace RenleVik.ApiClient.Models
+namespace RenleVik.ApiClient
 {
     /// <summary>
     /// Detail record in which each relation comes twice: as an id list and as nested InsectDto
