@@ -106,7 +106,7 @@ public static class MauiProgram
             }
         });
 
-        services.AddApiClient(Constants.UrlApiBase, Constants.ApiClientName);
+        services.AddApiClient(Environment.GetEnvironmentVariable("MLINSECTS_API_BASE") ?? Constants.UrlApiBase, Constants.ApiClientName);
 
         services.AddSingleton<IInsectDetector, InsectDetector>();
 
