@@ -91,7 +91,7 @@ namespace ApiServer
                     language = "en",
                     sections = insect.Sections.Select((s, n) => new
                     {
-                        _id = $"section{insect.Id}-{n}", title = s.Title, text = s.Text, images = new[] { photo[n % photo.Count] }
+                        _id = $"section{insect.Id}-{n}", title = s.Title, text = s.Text, images = new[] { photo[n % photo.Count] + "medium.png" }
                     })
                 };
                 return Results.Json(new { success = true, insect = full });
