@@ -19,6 +19,14 @@ public static class Tasks
     }
 
     /// <summary>
+    /// The same for an async action, so its exceptions are caught like those of a plain one.
+    /// </summary>
+    public static void StartDelayed(TimeSpan delay, Func<Task> action)
+    {
+        _ = StartDelayedAsync(delay, action);
+    }
+
+    /// <summary>
     /// Runs the action on the thread pool once the delay has passed. The returned task ends when
     /// the action has ended.
     /// </summary>
