@@ -1,11 +1,9 @@
 using System.Text.RegularExpressions;
 using AdaptySdk;
-using AdaptySdk.Adapty;
+using static AdaptySdk.Adapty;
 using MLInsects.Resources.Strings;
 using ApplicationException = System.ApplicationException;
 using AnalyticsService = MLInsects.Services.AnalyticsService;
-using IAuthIdService = MLInsects.Services.IAuthIdService;
-using IGoogleAnalytics = MLInsects.Services.IGoogleAnalytics;
 using PaywallType = MLInsects.Services.GoogleAnalytics.PaywallTypeAndroid;
 
 

@@ -5,7 +5,7 @@ using Microsoft.Extensions.DependencyInjection;
 using NorvoNia.Specials;
 using MapsterMapper;
 using RenleVik.Storage;
-using MLInsects.Extensions;
+using RenleVik.ApiClient;
 using MLInsects.Interfaces;
 using MLInsects.Models;
 using MLInsects.Mapping;

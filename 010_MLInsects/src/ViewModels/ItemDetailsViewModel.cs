@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using NorvoNia.Specials;
 using Microsoft.Extensions.DependencyInjection;
-using MLInsects.Extensions;
 using MLInsects.Interfaces;
 using MLInsects.Models;
 using MLInsects.Views.Controls;

@@ -11,7 +11,6 @@ using RenleVik.ApiClient;
 using RenleVik.Storage;
 using RenleVik.Storage.Enums;
 using RenleVik.Storage.Models;
-using MLInsects.Extensions;
 using MLInsects.Interfaces;
 using MLInsects.Mapping;
 using MLInsects.Models;

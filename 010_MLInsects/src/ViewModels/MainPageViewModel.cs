@@ -15,12 +15,10 @@ using MLInsects.Models;
 using RenleVik.Storage;
 using Android.Content;
 using NorvoNia.Maui.Gestures;
-using NorvoNia.Specials.Crypto;
 using Android.Provider;
 using MLInsects.Mapping;
 using IResult = RenleVik.ApiClient.Interfaces.IResult;
 using RenleVik.ApiClient;
-using MLInsects.Extensions;
 using MLInsects.Services.GoogleAnalytics;
 
 namespace MLInsects.ViewModels;
@@ -503,7 +501,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
             return;
 
         await App.Shell.PushModalAsync(
-            AppRoutes.EditItem.Route, true,
+            AppRoutes.EditItem.Item1, true,
             true,
             true,
             items: new Dictionary<string, object>
@@ -670,7 +668,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.Profile.Route, true, true, true, new Dictionary<string, object>());
+            await App.Shell.PushModalAsync(AppRoutes.Profile.Item1, true, true, true, new Dictionary<string, object>());
         }).ConfigureAwait(false);
     });
 
@@ -681,7 +679,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.PaywallOfferLimitedLifetime.Route, true, true, true, new Dictionary<string, object>());
+            await App.Shell.PushModalAsync(AppRoutes.PaywallOfferLimitedLifetime.Item1, true, true, true, new Dictionary<string, object>());
         }).ConfigureAwait(false);
     });
 
@@ -692,7 +690,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
 
         await Task.Run( async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.PaywallStart.Route, true, true, true, new Dictionary<string, object>()
+            await App.Shell.PushModalAsync(AppRoutes.PaywallStart.Item1, true, true, true, new Dictionary<string, object>()
             {
                 {"navigatedFrom", AnalyticsSourceScreen.main.ToString()}
             });
@@ -706,7 +704,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.OnboardingQuestionnaire.Route, true, true, true, new Dictionary<string, object>()
+            await App.Shell.PushModalAsync(AppRoutes.OnboardingQuestionnaire.Item1, true, true, true, new Dictionary<string, object>()
             {
                 {"navigatedFrom", AnalyticsSourceScreen.main.ToString()}
             });
@@ -720,7 +718,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.PaywallOfferLimitedLifetime.Route, true, true, true, new Dictionary<string, object>());
+            await App.Shell.PushModalAsync(AppRoutes.PaywallOfferLimitedLifetime.Item1, true, true, true, new Dictionary<string, object>());
         }).ConfigureAwait(false);
     });
 
@@ -731,7 +729,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.PaywallMatchFound.Route, true, true, true, new Dictionary<string, object>());
+            await App.Shell.PushModalAsync(AppRoutes.PaywallMatchFound.Item1, true, true, true, new Dictionary<string, object>());
         }).ConfigureAwait(false);
     });
 
@@ -742,7 +740,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.PaywallOnCancel.Route, true, true, true, new Dictionary<string, object>()
+            await App.Shell.PushModalAsync(AppRoutes.PaywallOnCancel.Item1, true, true, true, new Dictionary<string, object>()
             {
                 { "navigatedFrom", AnalyticsSourceScreen.premium_center.ToString() }
             });
@@ -756,7 +754,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.PremiumWhy.Route, true, true, true, new Dictionary<string, object>());
+            await App.Shell.PushModalAsync(AppRoutes.PremiumWhy.Item1, true, true, true, new Dictionary<string, object>());
         }).ConfigureAwait(false);
     });
 
@@ -769,7 +767,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.PremiumCancel.Route, true, true, true, new Dictionary<string, object>());
+            await App.Shell.PushModalAsync(AppRoutes.PremiumCancel.Item1, true, true, true, new Dictionary<string, object>());
             App.Singletons.Analytics.Log(AnalyticEvents.cancel_subscription_opened);
         }).ConfigureAwait(false);
     });
@@ -794,7 +792,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.MyPremium.Route, true, true, true, new Dictionary<string, object>());
+            await App.Shell.PushModalAsync(AppRoutes.MyPremium.Item1, true, true, true, new Dictionary<string, object>());
         }).ConfigureAwait(false);
 
     });
@@ -1024,7 +1022,7 @@ public class MainPageViewModel : ProjectViewModel, IWithEntry
         if (Presentation.HasCancelOffer)
         {
             await App.Shell.PushModalAsync(
-            AppRoutes.PaywallOnCancel.Route,
+            AppRoutes.PaywallOnCancel.Item1,
             animated: true,
             rootNavigation: false,
             clearStack: true,

@@ -5,9 +5,7 @@ using Mapster;
 using NorvoNia.Specials;
 using MLInsects.Services;
 using MLInsects.Resources.Strings;
-using MLInsects.Controls;
 using MLInsects.Models;
-using MLInsects.Extensions;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Storage;
 using MLInsects.Services.GoogleAnalytics;
@@ -1248,7 +1246,7 @@ public class NavigationViewModel : BaseViewModel, DrawnUi.Maui.Controls.SkiaShel
 
         old?.Dispose();
 
-        if (startupRoute == AppRoutes.Root.Path)
+        if (startupRoute == AppRoutes.Root.Item1)
         {
             if (old == null)
             {
@@ -1277,7 +1275,7 @@ public class NavigationViewModel : BaseViewModel, DrawnUi.Maui.Controls.SkiaShel
                         // The paywall is pushed only for users without premium, with no animation
                         // or gestures, as a system modal, and tagged with the main screen as its
                         // analytics source.
-                        await Shell.PushModalAsync(AppRoutes.PaywallStart.Path, animated:false, useGestures:false, useSystemModal:true,
+                        await Shell.PushModalAsync(AppRoutes.PaywallStart.Item1, animated:false, useGestures:false, useSystemModal:true,
                             new Dictionary<string, object>()
                             {
                                 { "navigatedFrom", AnalyticsSourceScreen.main.ToString() }
@@ -1297,7 +1295,7 @@ public class NavigationViewModel : BaseViewModel, DrawnUi.Maui.Controls.SkiaShel
                 {
                     if (!App.Singletons.AdaptyManager.HasPremium)
                     {
-                        await Shell.PushModalAsync(AppRoutes.PaywallStart.Path, animated: false, useGestures: false, useSystemModal: true,
+                        await Shell.PushModalAsync(AppRoutes.PaywallStart.Item1, animated: false, useGestures: false, useSystemModal: true,
                             new Dictionary<string, object>()
                             {
                                 { "navigatedFrom", MLInsects.Services.GoogleAnalytics.AnalyticsSourceScreen.main.ToString() }
@@ -1410,6 +1408,19 @@ public class NavigationViewModel : BaseViewModel, DrawnUi.Maui.Controls.SkiaShel
     {
         get => (bool)GetValue(NoFilterProperty);
         set => SetValue(NoFilterProperty, value);
+    }
+
+    public string Build => MauiProgram.Build;
+
+    public DateTime BuildTime => File.GetLastWriteTime(typeof(NavigationViewModel).Assembly.Location);
+
+    /// <summary>
+    /// Opens the special offer, reporting which action led there.
+    /// </summary>
+    public void OpenOffers(AnalyticsActionItem from)
+    {
+        Shell?.PushModalAsync(AppRoutes.PaywallOffer.Item1, true, true, true,
+            new Dictionary<string, object> { { "navigatedFrom", from.ToString() } });
     }
 
     public string BuildDesc

@@ -2,7 +2,6 @@ using System.Windows.Input;
 using NorvoNia.Specials;
 using DrawnUi.Maui.Draw;
 using Microsoft.Maui.Controls.Internals;
-using MLInsects.Extensions;
 using MLInsects.Models;
 using MLInsects.Resources.Strings;
 using Application = Microsoft.Maui.Controls.Application;

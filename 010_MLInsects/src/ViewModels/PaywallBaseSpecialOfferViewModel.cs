@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using Core.RateLimiter;
 using Microsoft.Maui.Controls.Internals;
 using MLInsects.Models;
 using MLInsects.Resources.Strings;

@@ -1,7 +1,7 @@
 using System.Windows.Input;
 using AdaptySdk;
 using NorvoNia.Specials;
-using DrawnUi.Maui.Controls.SkiaShell;
+using static DrawnUi.Maui.Controls.SkiaShell;
 using MLInsects.Models;
 using MLInsects.Resources.Strings;
 using MLInsects.Services;

@@ -3,11 +3,11 @@ using NorvoNia.Specials;
 using DrawnUi.Maui.Draw;
 using MLInsects.Resources.Strings;
 using System.Net.Http.Json;
+using Microsoft.EntityFrameworkCore;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using MLInsects.Views.Popups;
 using RenleVik.ApiClient;
-using MLInsects.Extensions;
 using MLInsects.Interfaces;
 using MLInsects.Mapping;
 using MLInsects.Models;
@@ -33,20 +33,20 @@ public class ProjectViewModel : BaseViewModel, IPorjectViewModel
 
     protected async Task OpenPaywallMatchFound()
     {
-        await App.Shell.GoToAsync($"//{AppRoutes.Root.Value}/{AppRoutes.Camera.Value}/{AppRoutes.PaywallMatchFound.Value}",
+        await App.Shell.GoToAsync($"//{AppRoutes.Root.Item1}/{AppRoutes.Camera.Item1}/{AppRoutes.PaywallMatchFound.Item1}",
             true);
     }
 
     protected async Task OpenWhyPremium()
     {
-        await App.Shell.GoToAsync($"//{AppRoutes.Root.Value}/{AppRoutes.Camera.Value}/{AppRoutes.PremiumWhy.Value}",
+        await App.Shell.GoToAsync($"//{AppRoutes.Root.Item1}/{AppRoutes.Camera.Item1}/{AppRoutes.PremiumWhy.Item1}",
             true);
         App.Singletons.Analytics.Log(AnalyticEvents.premium_benifits_list_opened);
     }
 
     protected async Task OpenLifeTimeOffer()
     {
-        await App.Shell.GoToAsync($"//{AppRoutes.Root.Value}/{AppRoutes.Camera.Value}/{AppRoutes.PaywallOfferLimitedLifetime.Value}",
+        await App.Shell.GoToAsync($"//{AppRoutes.Root.Item1}/{AppRoutes.Camera.Item1}/{AppRoutes.PaywallOfferLimitedLifetime.Item1}",
             true);
     }
 
@@ -69,7 +69,7 @@ public class ProjectViewModel : BaseViewModel, IPorjectViewModel
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.PaywallOffer.Value, true, true, true,
+            await App.Shell.PushModalAsync(AppRoutes.PaywallOffer.Item1, true, true, true,
                 new Dictionary<string, object>());
         }).ConfigureAwait(false);
     });
@@ -164,7 +164,7 @@ public class ProjectViewModel : BaseViewModel, IPorjectViewModel
 
     public ICommand CommandLifetimeOffer => new Command(async () =>
     {
-        await App.Shell.GoToAsync($"{AppRoutes.PaywallOfferLimitedLifetime.Value}", true);
+        await App.Shell.GoToAsync($"{AppRoutes.PaywallOfferLimitedLifetime.Item1}", true);
     });
 
     public ICommand CommandPrivacy => new Command(async () =>
@@ -354,7 +354,7 @@ public class ProjectViewModel : BaseViewModel, IPorjectViewModel
 
         await Task.Run(async () =>
         {
-            await App.Shell.PushModalAsync(AppRoutes.HowToPhoto.Value);
+            await App.Shell.PushModalAsync(AppRoutes.HowToPhoto.Item1);
         }).ConfigureAwait(false);
 
         App.Singletons.Analytics.Log(AnalyticEvents.instruction_shown);

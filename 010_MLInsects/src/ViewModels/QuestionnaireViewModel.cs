@@ -1,7 +1,7 @@
 using System.Windows.Input;
 using NorvoNia.Maui.Gestures;
 using NorvoNia.Maui.Infrastructure.Models;
-using DrawnUi.Maui.Controls.SkiaShell;
+using static DrawnUi.Maui.Controls.SkiaShell;
 using GoogleAnalytics = MLInsects.Services.GoogleAnalytics;
 
 namespace MLInsects.ViewModels;

@@ -6,7 +6,6 @@ using DrawnUi.Maui;
 using DrawnUi.Maui.Infrastructure.Models;
 using MapsterMapper;
 using RenleVik.ApiClient;
-using MLInsects.Extensions;
 using MLInsects.Mapping;
 using MLInsects.Models;
 

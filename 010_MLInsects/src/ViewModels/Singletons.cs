@@ -3,7 +3,6 @@ using MLInsects.Models;
 using System;
 using System.Collections.Concurrent;
 using NorvoNia.Maui.Infrastructure.Interfaces;
-using NorvoNia.Maui.Navigation.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 using NorvoNia.Maui;
 

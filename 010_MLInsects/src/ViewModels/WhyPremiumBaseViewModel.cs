@@ -1,5 +1,5 @@
 using System.Windows.Input;
-using DrawnUi.Maui.Controls.SkiaShell;
+using static DrawnUi.Maui.Controls.SkiaShell;
 using MLInsects.Services.GoogleAnalytics;
 
 namespace MLInsects.ViewModels;

@@ -1,0 +1,8 @@
+namespace RenleVik.Storage.Enums;
+
+public enum CacheType
+{
+    Item,
+    Insect,
+    Description
+}
