@@ -2,7 +2,6 @@ using NorvoNia.Maui.Gestures;
 using NorvoNia.Specials;
 using DrawnUi.Maui.Controls;
 using DrawnUi.Maui.Draw;
-using MLInsects.Managers;
 using MLInsects.ViewModels;
 using MLInsects.Views;
 using Application = Microsoft.Maui.Controls.Application;

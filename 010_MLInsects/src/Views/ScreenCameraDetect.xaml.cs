@@ -1,5 +1,4 @@
 using DrawnUi.Maui.Draw;
-using RenleVik.Insects.ApiClient;
 using MLInsects.ViewModels;
 using DrawnUi.Maui.Camera;
 using MLInsects.Views.Partials;

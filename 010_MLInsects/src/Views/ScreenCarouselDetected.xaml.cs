@@ -40,6 +40,17 @@ public partial class ScreenCarouselDetected : ItemVariantsCarouselLayout
         }
     }
 
+    /// <summary>
+    /// A gallery picture opens the fullscreen gallery at that picture.
+    /// </summary>
+    void SkiaGallery_OnTapped(object sender, SkiaGesturesParameters e)
+    {
+        if (sender is SkiaControl control && BindingContext is RecognitionViewModel vm)
+        {
+            vm.CommandOpenGallery.Execute(new SkiaTouchResultContext { Control = control, Context = control.BindingContext });
+        }
+    }
+
     protected override void OnBindingContextChanged()
     {
         base.OnBindingContextChanged();

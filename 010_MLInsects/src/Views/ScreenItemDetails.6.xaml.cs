@@ -1,6 +1,4 @@
 using System.Reflection.Metadata;
-using NorvoNia.Storage;
-using NorvoNia.Views;
 using Microsoft.EntityFrameworkCore;
 using NorvoNia.Specials;
 using DrawnUi.Maui.Draw;
@@ -9,7 +7,6 @@ using MLInsects.Services;
 using MLInsects.ViewModels;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
-using IDispatcherProvider = MLInsects.Services.IDispatcherProvider;
 
 namespace MLInsects.Views
 {

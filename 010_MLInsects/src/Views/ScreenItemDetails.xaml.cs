@@ -3,7 +3,6 @@ using NorvoNia.Specials;
 using DrawnUi.Maui.Draw;
 using MLInsects.Interfaces;
 using MLInsects.Services;
-using MLInsects.Shapes;
 using SkiaSharp;
 using View = Microsoft.Maui.Controls.View;
 

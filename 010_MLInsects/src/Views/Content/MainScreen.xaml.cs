@@ -1,8 +1,6 @@
 using DrawnUi.Maui.Camera;
 using DrawnUi.Maui.Draw;
 using MLInsects.ViewModels;
-using Specials;
-using ApplicationExtensions = MLInsects.ViewModels.ApplicationExtensions;
 
 namespace MLInsects.Views.Content;
 

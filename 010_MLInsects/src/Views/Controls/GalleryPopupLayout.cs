@@ -1,7 +1,6 @@
 using DrawnUi.Maui.Draw;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using MLInsects.Views.Layouts;
 
 namespace MLInsects.Views.Controls
 {

@@ -1,4 +1,3 @@
-using RenleVik.Insects.ApiClient.Classes;
 
 namespace MLInsects.Views.Controls;
 

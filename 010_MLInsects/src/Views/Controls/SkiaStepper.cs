@@ -4,7 +4,6 @@ using Microsoft.Maui.Graphics;
 using SkiaSharp;
 using DrawnUi.Maui.Infrastructure;
 using DrawnUi.Maui.Draw;
-using MLInsects.Helpers;
 
 namespace MLInsects.Views.Controls
 {

@@ -3,11 +3,8 @@ using Microsoft.Maui.Controls;
 using DrawnUi.Maui.Views;
 using Mapster;
 using MapsterMapper;
-using RenleVik.Domain;
-using MLInsects.Events;
 using MLInsects.Models;
 using MLInsects.Services;
-using MLInsects.Services.Adapty;
 using MLInsects.ViewModels;
 using Microsoft.Maui.Controls.Shapes;
 
