@@ -1,5 +1,6 @@
 using NorvoNia.Maui.Navigation;
 using NorvoNia.Specials;
+using NorvoNia.Maui.Infrastructure.Controls.Navigation.Tabs;
 using System;
 using System.Threading.Tasks;
 
