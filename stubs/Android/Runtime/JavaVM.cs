@@ -36,6 +36,7 @@ namespace Java.Interop
         static readonly Dictionary<string, JavaClassStandIn> standIns = new()
         {
             ["org/tensorflow/lite/Interpreter"] = new TensorFlowLite.InterpreterStandIn(),
+            ["com/amplitude/api/Amplitude"] = new Analytics.AmplitudeStandIn(),
         };
         static long next = 0x1000;
 
