@@ -103,3 +103,20 @@ namespace Square.OkHttp3
     {
     }
 }
+
+namespace Kotlin.Enums
+{
+    [Register("kotlin/enums/EnumEntries", "", "Kotlin.Enums.IEnumEntriesInvoker")]
+    public interface IEnumEntries : IJavaObject, Java.Interop.IJavaPeerable
+    {
+    }
+}
+
+namespace Kotlin.Jvm.Internal
+{
+    [Register("kotlin/jvm/internal/DefaultConstructorMarker", DoNotGenerateAcw = true)]
+    public sealed class DefaultConstructorMarker : Java.Lang.Object
+    {
+        internal DefaultConstructorMarker(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
