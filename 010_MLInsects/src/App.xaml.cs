@@ -1,7 +1,6 @@
 using NorvoNia.Maui.Gestures;
 using NorvoNia.Specials;
 using RenleVik.ApiClient;
-using MLInsects.Extensions;
 using MLInsects.Interfaces;
 using MLInsects.Models;
 using Microsoft.Extensions.DependencyInjection;

@@ -1,4 +1,5 @@
 using DrawnUi.Maui.Draw;
+using NorvoNia.Maui.Gestures;
 
 namespace MLInsects.Views.Controls;
 

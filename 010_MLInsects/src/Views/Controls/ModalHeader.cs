@@ -12,7 +12,7 @@ public class ModalHeader : SkiaLayout
     public ModalHeader()
     {
         HorizontalOptions = LayoutOptions.Fill;
-        SetBinding(HeightRequestProperty, "Presentation.NavBarHeightRequest");
+        SetBinding(HeightRequestProperty, new Binding("Presentation.NavBarHeightRequest"));
 
         _title = new SkiaLabel
         {
@@ -36,7 +36,7 @@ public class ModalHeader : SkiaLayout
             VerticalOptions = LayoutOptions.Center,
             SvgString = Application.Current?.Resources.TryGetValue("SvgClose", out var svg) == true ? (string)svg : null
         };
-        close.SetBinding(AddGestures.CommandTappedProperty, "CommandCloseModal");
+        close.SetBinding(AddGestures.CommandTappedProperty, new Binding("CommandCloseModal"));
         Children.Add(close);
     }
 
