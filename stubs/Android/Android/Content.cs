@@ -237,11 +237,13 @@ namespace Android.App
         {
             if (javaReference == IntPtr.Zero)
                 SetHandle(Java.Interop.JavaVM.NewRef(new Java.Interop.JavaInstance { ClassName = "android/app/Application", Value = this }), JniHandleOwnership.TransferLocalRef);
-            Context = this;
+            Current = this;
         }
 
+        internal static Application Current { get; private set; }
+
         /// <summary>The running application.</summary>
-        public static Android.Content.Context Context { get; private set; }
+        public static Android.Content.Context Context => Current;
 
         public virtual void OnCreate() { }
     }
@@ -251,9 +253,14 @@ namespace Android.App
     {
         public Android.Views.Window Window { get; } = new();
 
+        public Application Application => Application.Current;
+
         public bool IsTaskInBackground { get; private set; }
 
         protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) => IsTaskInBackground = false;
+
+        /// <summary>What the system calls to create the activity (it runs OnCreate).</summary>
+        public void PerformCreate(Android.OS.Bundle savedInstanceState) => OnCreate(savedInstanceState);
 
         public virtual void OnBackPressed() { }
 

@@ -7,6 +7,9 @@ namespace Android.OS
     [Register("android/os/Bundle", DoNotGenerateAcw = true)]
     public sealed class Bundle : Java.Lang.Object
     {
+        internal Dictionary<string, object> Values { get; } = new();
+
+        public void PutString(string key, string value) => Values[key] = value;
     }
 
     public static class Environment

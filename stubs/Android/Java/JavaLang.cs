@@ -102,7 +102,12 @@ namespace Java.Lang
 
         public static implicit operator Object(string value) => value == null ? null : new String(value);
 
-        public override string ToString() => JavaVM.Get(Handle)?.Value is { } value && value != (object)this ? value.ToString() : base.ToString();
+        public override string ToString()
+        {
+            var instance = Handle == IntPtr.Zero ? null : JavaVM.Get(Handle);
+            return instance?.Value is string text ? text
+                : instance != null ? instance.ClassName.Replace('/', '.') + "@" + ((long)Handle).ToString("x") : base.ToString();
+        }
     }
 
     [Register("java/lang/String", DoNotGenerateAcw = true)]

@@ -13,6 +13,20 @@ namespace Org.Json
 
         public JSONObject() { }
 
+        /// <summary>Parses a JSON object text.</summary>
+        public JSONObject(string json)
+        {
+            try
+            {
+                foreach (var p in JsonDocument.Parse(json).RootElement.EnumerateObject())
+                    values[p.Name] = p.Value.Clone();
+            }
+            catch (Exception e) when (e is JsonException or InvalidOperationException or ArgumentNullException)
+            {
+                throw new JSONException("Value " + json + " cannot be converted to JSONObject");
+            }
+        }
+
         protected JSONObject(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public int Length() => values.Count;
@@ -36,6 +50,12 @@ namespace Org.Json
         public Java.Lang.Object Opt(string name) => values.TryGetValue(name, out var v) ? v?.ToString() : null;
 
         public override string ToString() => JsonSerializer.Serialize(values);
+    }
+
+    [Register("org/json/JSONException", DoNotGenerateAcw = true)]
+    public class JSONException : Java.Lang.Exception
+    {
+        public JSONException(string message) : base(message) { }
     }
 
     [Register("org/json/JSONArray", DoNotGenerateAcw = true)]

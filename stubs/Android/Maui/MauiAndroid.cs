@@ -82,3 +82,12 @@ namespace Microsoft.Maui.LifecycleEvents
         }
     }
 }
+
+/// <summary>MAUI's Android-only Platform.CurrentActivity.</summary>
+public static class MauiPlatformAndroidExtensions
+{
+    extension(Microsoft.Maui.ApplicationModel.Platform)
+    {
+        public static Activity CurrentActivity => Microsoft.Maui.MauiAppCompatActivity.CurrentActivity;
+    }
+}
