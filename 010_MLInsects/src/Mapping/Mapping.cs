@@ -14,7 +14,9 @@ public static class Mapping
 {
     public static TypeAdapterConfig CreateConfig()
     {
-        var config = new TypeAdapterConfig();
+        // Each pair below has its own rules: a pair for a base source type doesn't apply to
+        // derived ones.
+        var config = new TypeAdapterConfig { AllowImplicitSourceInheritance = false };
 
         config.ForType<InsectDto, InsectItem>()
             .AfterMapping(dest => dest.Init());
@@ -39,6 +41,7 @@ public static class Mapping
 
         config.ForType<CollectionItem, CollectionItem>()
             .IgnoreNullValues(true)
+            .Ignore(nameof(CollectionItem.CreatedAt))
             .AfterMapping(dest => dest.Init());
 
         return config;
@@ -63,13 +66,15 @@ public static class Mapping
         return Task.FromResult(list);
     }
 
+    static readonly TypeAdapterConfig CopyConfig = new();
+
     /// <summary>
     /// A new TDestination: a copy of existing with source mapped over it.
     /// </summary>
     public static Task<TDestination> CreateNewAsync<TSource, TDestination>(this IMapper mapper, TSource source, TDestination existing)
         where TDestination : new()
     {
-        var created = mapper.Map(existing, new TDestination());
+        var created = existing.Adapt(new TDestination(), CopyConfig);
         created = mapper.Map(source, created);
         return Task.FromResult(created);
     }

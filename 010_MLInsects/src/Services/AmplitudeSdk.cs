@@ -1,5 +1,3 @@
-using Newtonsoft.Json;
-
 namespace AmplitudeSdk;
 
 /// <summary>
@@ -12,7 +10,19 @@ public class Amplitude
 
     static Org.Json.JSONObject ToJson<T>(IDictionary<string, T> values)
     {
-        return new Org.Json.JSONObject(JsonConvert.SerializeObject(values ?? new Dictionary<string, T>()));
+        var json = new Org.Json.JSONObject();
+        foreach (var pair in values ?? new Dictionary<string, T>())
+        {
+            switch (pair.Value)
+            {
+                case bool b: json.Put(pair.Key, b); break;
+                case int i: json.Put(pair.Key, i); break;
+                case long l: json.Put(pair.Key, l); break;
+                case double d: json.Put(pair.Key, d); break;
+                default: json.Put(pair.Key, (Java.Lang.Object)pair.Value?.ToString()); break;
+            }
+        }
+        return json;
     }
 
     public void Initialize(string apiKey, string userId)

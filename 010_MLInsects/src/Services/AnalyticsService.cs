@@ -6,18 +6,11 @@ using MLInsects.Services.GoogleAnalytics;
 namespace MLInsects.Services;
 
 /// <summary>
-/// The app's analytics: events go to Firebase and Amplitude. Also holds the remote configuration:
+/// The app's analytics: events go to Amplitude. Also holds the remote configuration:
 /// the A/B group and which billing placement each paywall kind uses.
 /// </summary>
 public class AnalyticsService : IInsectsAnalyticsService, IFirebaseConfigService
 {
-    readonly IFirebaseAnalyticsService _firebase;
-
-    public AnalyticsService(IFirebaseAnalyticsService firebase)
-    {
-        _firebase = firebase;
-    }
-
     /// <summary>
     /// A/B test group of this user; empty until configured.
     /// </summary>
@@ -65,7 +58,6 @@ public class AnalyticsService : IInsectsAnalyticsService, IFirebaseConfigService
         var name = e.ToString();
         try
         {
-            _firebase?.LogEvent(name, parameters);
             Amplitude.Instance.LogEvent(name, parameters);
         }
         catch (Exception ex)

@@ -19,6 +19,7 @@ using MLInsects.Services;
 using MLInsects.Services.GoogleAnalytics;
 using MLInsects.Views.Controls;
 using Newtonsoft.Json;
+using Platform = Microsoft.Maui.MauiAppCompatActivity;
 
 namespace MLInsects.ViewModels;
 
@@ -125,7 +126,7 @@ public class CollectionItemDetailsViewModel : ItemDetailsViewModel, IItemDetails
                         var vm = App.Instance.Services.GetService<GalleryViewModel>();
                         // The gallery shows only the originally recognized image, not the local
                         // file used for e-mail.
-                        vm.GalleryItems = new() { RecognizedFilename, };
+                        vm.GalleryItems = new List<string>() { RecognizedFilename, };
                         vm.OnClose = () =>
                         {
                             vm.Dispose();

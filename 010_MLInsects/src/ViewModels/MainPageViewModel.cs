@@ -16,6 +16,7 @@ using RenleVik.Storage;
 using Android.Content;
 using NorvoNia.Maui.Gestures;
 using Android.Provider;
+using Platform = Microsoft.Maui.MauiAppCompatActivity;
 using MLInsects.Mapping;
 using IResult = RenleVik.ApiClient.Interfaces.IResult;
 using RenleVik.ApiClient;

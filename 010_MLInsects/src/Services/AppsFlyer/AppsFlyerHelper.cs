@@ -8,7 +8,7 @@ public static class AppsFlyerHelper
     public static void Init(Android.App.Activity activity)
     {
         var lib = Com.Appsflyer.AppsFlyerLib.Instance;
-        lib.Init(Constants.AppsFlyerPublicKey, null, activity.Application);
+        lib.Init(Constants.AppsFlyerPublicKey, null, activity);
         lib.Start(activity);
     }
 }
