@@ -136,7 +136,7 @@ public static class AddGestures
     public static SkiaControl GetTransformView(BindableObject view) => (SkiaControl)view.GetValue(TransformViewProperty);
     public static void SetTransformView(BindableObject view, SkiaControl value) => view.SetValue(TransformViewProperty, value);
 
-    /// <summary>Runs the attached tap command of a control; false when it has none.</summary>
+    /// <summary>Runs the attached tap command of a control (its parameter, else the control's BindingContext); false when it has none.</summary>
     internal static bool Process(SkiaControl control, SkiaGesturesParameters args)
     {
         var command = GetCommandTapped(control);
@@ -144,7 +144,7 @@ public static class AddGestures
             return false;
         if (args.Type == NorvoNia.Maui.Gestures.TouchActionResult.Tapped)
         {
-            var parameter = GetCommandTappedParameter(control);
+            var parameter = GetCommandTappedParameter(control) ?? control.BindingContext;
             if (command.CanExecute(parameter))
                 command.Execute(parameter);
         }
