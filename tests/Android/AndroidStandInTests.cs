@@ -61,4 +61,8 @@ public class AndroidStandInTests
         }
         Assert.Throws<Java.Lang.IllegalArgumentException>(() => interpreter.Run(Java.Nio.ByteBuffer.AllocateDirect(12), output));
     }
+
+    [Fact]
+    public void BytesThatAreNoPictureAreRefused() =>
+        Assert.Throws<ArgumentException>(() => NativeBuffers.СropAndResizeBitmap("not a picture"u8.ToArray(), 8, 8, 1f));
 }

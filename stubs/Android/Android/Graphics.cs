@@ -102,7 +102,9 @@ namespace Android.Graphics
         /// <summary>Decodes an encoded picture; null when the data is no picture.</summary>
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length)
         {
-            var decoded = SKBitmap.Decode(data.AsSpan(offset, length));
+            using var encoded = SKData.CreateCopy(data.AsSpan(offset, length));
+            using var codec = SKCodec.Create(encoded);
+            var decoded = codec == null ? null : SKBitmap.Decode(codec);
             return decoded == null ? null : new Bitmap(decoded);
         }
     }
