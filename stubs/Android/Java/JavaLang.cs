@@ -10,11 +10,11 @@ namespace Java.Lang
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Object", typeof(Object));
 
-        /// <summary>An object whose Java class is implemented here: it is its own Java object.</summary>
-        public Object()
-        {
-            Handle = JavaVM.NewRef(new JavaInstance { ClassName = JavaClassName(GetType()), Value = this, Peer = this });
-        }
+        IntPtr handle;
+        bool ownJavaObject;
+
+        /// <summary>An object whose Java class is implemented here: it is its own Java object (its handle is made when first read).</summary>
+        public Object() => ownJavaObject = true;
 
         public Object(IntPtr handle, JniHandleOwnership transfer)
         {
@@ -22,7 +22,16 @@ namespace Java.Lang
                 SetHandle(handle, transfer);
         }
 
-        public IntPtr Handle { get; private set; }
+        public IntPtr Handle
+        {
+            get
+            {
+                if (handle == IntPtr.Zero && ownJavaObject)
+                    handle = JavaVM.NewRef(new JavaInstance { ClassName = JavaClassName(GetType()), Value = this, Peer = this });
+                return handle;
+            }
+            private set => handle = value;
+        }
 
         public JniObjectReference PeerReference => new(Handle, JniObjectReferenceType.Global);
 
@@ -45,6 +54,7 @@ namespace Java.Lang
         {
             if (value != IntPtr.Zero && transfer == JniHandleOwnership.DoNotTransfer)
                 value = JNIEnv.NewGlobalRef(value);
+            ownJavaObject = false;
             Handle = value;
             var instance = JavaVM.Get(value);
             if (instance != null)
@@ -59,9 +69,10 @@ namespace Java.Lang
 
         protected virtual void Dispose(bool disposing)
         {
-            if (Handle == IntPtr.Zero)
+            ownJavaObject = false;
+            if (handle == IntPtr.Zero)
                 return;
-            var instance = JavaVM.Get(Handle);
+            var instance = JavaVM.Get(handle);
             if (instance.Peer == this)
                 instance.Peer = null;
             JavaVM.DeleteRef(Handle);
