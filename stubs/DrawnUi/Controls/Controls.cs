@@ -146,6 +146,7 @@ public class SkiaTabsSelector : SkiaLayout
         {
             if (CommandTabReselected?.CanExecute(index) == true)
                 CommandTabReselected.Execute(index);
+            (Superview?.Parent as SkiaShell)?.RaiseTabReselected(index);
             return;
         }
         var switcher = FindSwitcher();

@@ -119,6 +119,8 @@ public class SkiaShell : ContentPage
 
     public string LastToast { get; private set; }
 
+    internal void RaiseTabReselected(int index) => TabReselected?.Invoke(this, new NorvoNia.Maui.Navigation.IndexArgs(index));
+
     public void RegisterRoute(string route, Type type) => _routes[route] = type;
 
     public void RegisterActionRoute(string route, Action action) => _actionRoutes[route] = action;
@@ -202,8 +204,23 @@ public class SkiaShell : ContentPage
 
     public bool HasTopmostModalBindingContext<T>() => NavigationStackModals.Top?.Page.BindingContext is T;
 
+    /// <summary>Runs navigation on the shell's UI thread (at once when already there or when there is none).</summary>
+    Task OnUi(Action action)
+    {
+        var dispatcher = Dispatcher;
+        if (dispatcher == null || !dispatcher.IsDispatchRequired)
+        {
+            action();
+            return Task.CompletedTask;
+        }
+        return dispatcher.DispatchAsync(action);
+    }
+
     public Task PushModalAsync(string route, bool animated = true, bool useGestures = true, bool useSystemModal = true,
         IDictionary<string, object> items = null, bool rootNavigation = false, bool clearStack = false)
+        => OnUi(() => PushRoute(route, items, clearStack));
+
+    void PushRoute(string route, IDictionary<string, object> items, bool clearStack)
     {
         var (name, query) = SplitQuery(route);
         if (items != null)
@@ -213,21 +230,17 @@ public class SkiaShell : ContentPage
         if (content is Page page)
         {
             Application.Current.MainPage = page;
-            return Task.CompletedTask;
+            return;
         }
         if (clearStack)
             PopAll();
         Push(content as SkiaControl ?? throw new InvalidOperationException($"Route {name} is not a drawn control"),
             name, query.Count > 0 || items != null ? query : null);
-        return Task.CompletedTask;
     }
 
     public Task PushModalAsync(SkiaControl view, bool animated = true, bool useGestures = true, bool useSystemModal = true,
         IDictionary<string, object> items = null)
-    {
-        Push(view, view.GetType().Name, items);
-        return Task.CompletedTask;
-    }
+        => OnUi(() => Push(view, view.GetType().Name, items));
 
     void Push(SkiaControl view, string route, IDictionary<string, object> items)
     {
@@ -246,19 +259,14 @@ public class SkiaShell : ContentPage
         RaiseNavigated(view, route, NavigationSource.Push);
     }
 
-    public Task PopModalAsync(bool animated = true)
+    public Task PopModalAsync(bool animated = true) => OnUi(() =>
     {
         var top = NavigationStackModals.Top;
         if (top != null)
             Pop(top, true);
-        return Task.CompletedTask;
-    }
+    });
 
-    public Task PopModalAsync(PageInStack item, bool animated)
-    {
-        Pop(item, true);
-        return Task.CompletedTask;
-    }
+    public Task PopModalAsync(PageInStack item, bool animated) => OnUi(() => Pop(item, true));
 
     public Task PopAsync(bool animated = true) => PopModalAsync(animated);
 
@@ -295,7 +303,9 @@ public class SkiaShell : ContentPage
     /// "//a/b/c" resets to the root and pushes each segment after the root's own; a relative "a/b" runs action
     /// routes or pushes each segment. "?k=v" queries go to the screen's IQueryAttributable binding context.
     /// </summary>
-    public Task GoToAsync(string route, bool animate = true)
+    public Task GoToAsync(string route, bool animate = true) => OnUi(() => GoTo(route));
+
+    void GoTo(string route)
     {
         var absolute = route.StartsWith("//");
         var segments = route.TrimStart('/').Split('/', StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -315,9 +325,8 @@ public class SkiaShell : ContentPage
             if (_actionRoutes.TryGetValue(segment, out var action))
                 action();
             else
-                PushModalAsync(segment, animate);
+                PushRoute(segment, null, false);
         }
-        return Task.CompletedTask;
     }
 
     /// <summary>
@@ -331,7 +340,7 @@ public class SkiaShell : ContentPage
             popup = _popups.LastOrDefault();
         if (popup != null)
         {
-            ClosePopupAsync(animate);
+            ClosePopup();
             return true;
         }
         if (OnShellGoBack?.OnShellGoBack(animate) == true)
@@ -356,7 +365,7 @@ public class SkiaShell : ContentPage
     }
 
     public Task OpenPopupAsync(SkiaControl content, bool animated = true, bool closeWhenBackgroundTapped = true,
-        bool showOverlay = true, Color overlayColor = null, SKPoint? scaleInFrom = null)
+        bool showOverlay = true, Color overlayColor = null, SKPoint? scaleInFrom = null) => OnUi(() =>
     {
         lock (_popups)
             _popups.Add(content);
@@ -366,24 +375,24 @@ public class SkiaShell : ContentPage
         content.OnAppearing();
         content.OnAppeared();
         RaiseNavigated(content, content.GetType().Name, NavigationSource.Push);
-        return Task.CompletedTask;
-    }
+    });
 
-    public Task ClosePopupAsync(bool animated = true)
+    public Task ClosePopupAsync(bool animated = true) => OnUi(ClosePopup);
+
+    void ClosePopup()
     {
         SkiaControl popup;
         lock (_popups)
         {
             popup = _popups.LastOrDefault();
             if (popup == null)
-                return Task.CompletedTask;
+                return;
             _popups.Remove(popup);
         }
         ShellLayout.RemoveSubView(popup);
         popup.OnDisappearing();
         popup.Dispose();
         RaiseNavigated(TopmostScreen, NavigationStackModals.Top?.Route ?? RootRoute, NavigationSource.Pop);
-        return Task.CompletedTask;
     }
 
     public void ShowToast(string text, int ms = 3000)
