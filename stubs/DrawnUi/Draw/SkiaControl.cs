@@ -38,7 +38,6 @@ public class SkiaGesturesParameters
 public class GestureEventProcessingInfo
 {
     internal HashSet<SkiaControl> Path { get; } = new();
-    internal SkiaControl Target { get; init; }
 }
 
 public class SkiaTouchResultContext

@@ -16,7 +16,7 @@ public static class SkiaTouch
     /// </summary>
     public static ISkiaGestureListener Tap(SkiaControl target)
     {
-        var info = new GestureEventProcessingInfo { Target = target };
+        var info = new GestureEventProcessingInfo();
         SkiaControl top = target;
         for (Element e = target; e is SkiaControl c; e = e.Parent)
         {
