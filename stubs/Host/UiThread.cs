@@ -4,7 +4,7 @@ using Microsoft.Maui.Dispatching;
 
 namespace MLInsects.Host;
 
-public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherProvider
+public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherProvider, IDisposable
 {
     readonly BlockingCollection<Action> _queue = new();
     readonly Thread _thread;
@@ -48,6 +48,8 @@ public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherP
 
     public bool Dispatch(Action action)
     {
+        if (_queue.IsAddingCompleted)
+            return false;
         Interlocked.Increment(ref _pending);
         _queue.Add(action);
         return true;
@@ -88,6 +90,9 @@ public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherP
     }
 
     public override SynchronizationContext CreateCopy() => this;
+
+    /// <summary>Ends the thread once the work already posted has run.</summary>
+    public void Dispose() => _queue.CompleteAdding();
 
     sealed class UiTimer : IDispatcherTimer
     {
