@@ -73,6 +73,8 @@ public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherP
         return done.Task;
     }
 
+    public Task Run(Func<Task> function) => Run<bool>(async () => { await function(); return true; });
+
     public Task Run(Action action) => Run<bool>(() => { action(); return Task.FromResult(true); });
 
     public IDispatcherTimer CreateTimer() => new UiTimer(this);
