@@ -73,8 +73,11 @@ public class ShellTests
 
     public ShellTests()
     {
-        Super.Services = new ServiceCollection().AddSingleton<Greeter>().BuildServiceProvider();
-        _shell = new SkiaShell { Content = new Canvas { Content = new SkiaLayout { Children = { new SkiaControl { Tag = "RootLayout" } } } } };
+        _shell = new SkiaShell
+        {
+            Services = new ServiceCollection().AddSingleton<Greeter>().BuildServiceProvider(),
+            Content = new Canvas { Content = new SkiaLayout { Children = { new SkiaControl { Tag = "RootLayout" } } } }
+        };
         _shell.RegisterRoute("root", typeof(RootScreen));
         _shell.RegisterRoute("details", typeof(DetailScreen));
         _shell.RegisterActionRoute("settings", () => _settings++);
@@ -90,7 +93,7 @@ public class ShellTests
         await _shell.PushModalAsync("details?from=home", items: new Dictionary<string, object> { { "item", 5 } });
 
         var screen = Assert.IsType<DetailScreen>(_shell.GetTopmostView());
-        Assert.Same(Super.Services.GetService<Greeter>(), screen.Greeter);
+        Assert.Same(_shell.Services.GetService<Greeter>(), screen.Greeter);
         Assert.Equal(5, screen.Vm.Query["item"]);
         Assert.Equal("home", screen.Vm.Query["from"]);
         Assert.Equal(1, screen.Appeared);

@@ -86,7 +86,14 @@ public class SkiaShell : ContentPage
     readonly object _lockNavigation = new();
     readonly List<SkiaControl> _popups = new();
 
-    public IServiceProvider Services => Super.Services;
+    IServiceProvider _services;
+
+    /// <summary>The services screens are built with: the app's (Super.Services) unless set for this shell.</summary>
+    public IServiceProvider Services
+    {
+        get => _services ?? Super.Services;
+        set => _services = value;
+    }
 
     public Canvas Canvas => Content as Canvas;
 
