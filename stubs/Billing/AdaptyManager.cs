@@ -125,16 +125,13 @@ public class AdaptyManager : INotifyPropertyChanged
     }
 
     /// <summary>
-    /// For tests only: makes the user paid (premium subscription) or unpaid.
+    /// For tests only: makes the user paid (premium subscription) or unpaid; a profile is made when
+    /// there is none yet.
     /// </summary>
     internal void SetPaidForTest(bool paid)
     {
         _paidForTest = paid;
-        if (_profile != null)
-        {
-            var profile = new Profile { ProfileId = _profile.ProfileId, CustomerUserId = _profile.CustomerUserId };
-            SetProfile(profile);
-        }
+        SetProfile(new Profile { ProfileId = _profile?.ProfileId ?? Guid.NewGuid().ToString("N"), CustomerUserId = _profile?.CustomerUserId });
     }
 
     static void GrantPremium(Profile profile)

@@ -189,7 +189,6 @@ public class EditUserProfileViewModel : ProjectViewModel
                                 var options = new PickOptions
                                 {
                                     PickerTitle = ResStrings.PleaseChooseImage,
-                                    FileTypes = FilePickerFileType.Images,
                                 };
                                 var result = await FilePicker.Default.PickAsync(options);
                                 if (result != null)
@@ -209,7 +208,7 @@ public class EditUserProfileViewModel : ProjectViewModel
                                         // below.
                                         await Task.Run(async () =>
                                         {
-                                            var stream = await result.OpenReadAsync();
+                                            var stream = File.OpenRead(result.FullPath);
 
                                             using (MemoryStream memoryStream = new MemoryStream())
                                             {

@@ -264,18 +264,27 @@ public class RecognitionViewModel : ProjectViewModel
         if (!CanDetect || CheckLockAndSet(nameof(CommandPickAndDetect), 900))
             return;
 
+        // No file-type filter: FilePickerFileType has no portable image type; a file that is no
+        // picture fails detection.
         var picked = await MainThread.InvokeOnMainThreadAsync(() => FilePicker.Default.PickAsync(new PickOptions
         {
-            PickerTitle = ResStrings.PleaseChooseImage,
-            FileTypes = FilePickerFileType.Images
+            PickerTitle = ResStrings.PleaseChooseImage
         }));
         if (picked == null)
             return;
 
-        await using var stream = await picked.OpenReadAsync();
-        using var memory = new MemoryStream();
-        await stream.CopyToAsync(memory);
-        await DetectAsync(memory.ToArray());
+        byte[] bytes;
+        try
+        {
+            bytes = await File.ReadAllBytesAsync(picked.FullPath);
+        }
+        catch (Exception e)
+        {
+            Super.Log(e, nameof(CommandPickAndDetect));
+            await ShowDetectionFailed();
+            return;
+        }
+        await DetectAsync(bytes);
     });
 
     /// <summary>
