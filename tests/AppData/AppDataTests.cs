@@ -1,0 +1,90 @@
+using AdaptySdk;
+using Microsoft.EntityFrameworkCore;
+using MLInsects.Mapping;
+using MLInsects.Models;
+using RenleVik.ApiClient;
+using RenleVik.Storage;
+using RenleVik.Storage.Enums;
+using RenleVik.Storage.Models;
+using Xunit;
+
+namespace MLInsects.Tests.AppData;
+
+/// <summary>The app's own data rules: mapping into saved finds, the packaged database, billing kept unpaid.</summary>
+public class AppDataTests
+{
+    static readonly MapsterMapper.IMapper Mapper = new MapsterMapper.Mapper(Mapping.Mapping.CreateConfig());
+
+    static CollectionItem Find() => new()
+    {
+        Id = 1, CommonName = "Old", DetectionUid = "find-1", OriginalBanner = "/photos/a.jpg",
+        CreatedAt = new DateTimeOffset(2024, 5, 5, 0, 0, 0, TimeSpan.Zero)
+    };
+
+    [Fact]
+    public async Task Re_identifying_a_find_takes_the_new_insect_and_keeps_its_photo_id_and_date()
+    {
+        var insect = await Mapper.MapAsync<CollectionItem>(new InsectFullDto { Id = 7, CommonName = "Bee", Name = "Apis" });
+        insect.DetectionUid = "find-1";
+
+        var merged = await Mapper.CreateNewAsync(insect, Find());
+
+        Assert.Equal((7, "Bee", "Apis"), (merged.Id, merged.Title, merged.SubTitle));
+        Assert.Equal(("find-1", "/photos/a.jpg", 2024), (merged.DetectionUid, merged.OriginalBanner, merged.CreatedAt.Year));
+    }
+
+    [Fact]
+    public async Task Details_merged_into_a_find_keep_its_photo_and_date()
+    {
+        var details = await Mapper.MapAsync<InsectFullItem>(new InsectFullDto { Id = 1, CommonName = "New name", Size = "5 mm" });
+
+        var merged = await Mapper.CreateNewAsync(details, Find());
+
+        Assert.Equal(("New name", true), (merged.Title, merged.HasSpecs));
+        Assert.Equal(("find-1", "/photos/a.jpg", 2024), (merged.DetectionUid, merged.OriginalBanner, merged.CreatedAt.Year));
+    }
+
+    [Fact]
+    public async Task The_packaged_database_serves_taxa_and_keeps_cache_and_file_values()
+    {
+        var file = Path.Combine(Directory.CreateTempSubdirectory("app-db").FullName, "app.db3");
+        File.Copy(Path.Combine(AppContext.BaseDirectory, "ML", "app.db3"), file);
+
+        using (var db = new LocalDatabase(file))
+        {
+            var species = db.Nodes.Find(47501);
+            Assert.Equal(RenleVik.SDK.Enums.RankLevel.Species, species.RankLevel);
+            Assert.NotNull(db.Nodes.Find(species.ParentId));
+            db.Cache.Add(new CachedJson { Type = CacheType.Item, Key = "enitem47501", Value = "{\"id\":47501}" });
+            await db.SaveChangesAsync();
+            await db.AddOrUpdateFileValueAsync("cacheRequired", new[] { 1 });
+            await db.AddOrUpdateFileValueAsync("cacheRequired", new[] { 2, 3 });
+        }
+
+        using (var db = new LocalDatabase(file))
+        {
+            Assert.Null(await db.Cache.Where(x => x.Type == CacheType.Insect).FirstOrDefaultAsync(x => x.Key == "enitem47501"));
+            Assert.Equal("{\"id\":47501}", (await db.Cache.Where(x => x.Type == CacheType.Item).FirstAsync(x => x.Key == "enitem47501")).Value);
+            Assert.Equal(new[] { 2, 3 }, await db.GetFileValueAsync<int[]>("cacheRequired", null));
+            Assert.Equal(1, db.Files.Count());
+        }
+    }
+
+    [Fact]
+    public async Task Billing_stays_unpaid_through_purchase_mock_and_restore_until_a_test_pays()
+    {
+        var billing = new AdaptyManager();
+        Assert.NotNull(await billing.Activate("key", "user", false));
+        var paywall = await billing.GetPaywall("insects.android.start_paywall", "en");
+        var year = paywall.Products.First(x => x.SubscriptionDetails?.SubscriptionPeriod.Unit == Adapty.PeriodUnit.Year);
+
+        Assert.False(await billing.PurchaseProduct(year));
+        billing.MockIsPremium = true;
+        Assert.False(await billing.PurchaseProductMock(year, true));
+        Assert.NotNull(await billing.RestorePurchasesAsync());
+        Assert.False(billing.HasPremium);
+
+        billing.SetPaidForTest(true);
+        Assert.True(billing.HasPremium && await billing.PurchaseProduct(year));
+    }
+}
