@@ -3,7 +3,7 @@ using DrawnUi.Maui.Draw;
 using MLInsects.Views.Controls;
 using Xunit;
 
-namespace MLInsects.Tests.App;
+namespace MLInsects.Tests.Views;
 
 /// <summary>
 /// The detection results page shows its content for the variant the carousel has selected.
