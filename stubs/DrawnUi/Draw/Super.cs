@@ -84,7 +84,10 @@ public class UiSettings
 
 public static class DrawnUiBuilderExtensions
 {
-    /// <summary>Hooks the framework into the app: Super.Services is set and Super.OnMauiAppCreated raised when the app is built.</summary>
+    /// <summary>
+    /// Hooks the framework into the app: Super.Services is set when the app is built, and Super.OnMauiAppCreated is
+    /// raised once the start that built it has run (the next turn of the UI thread; at once when there is none).
+    /// </summary>
     public static MauiAppBuilder UseDrawnUi(this MauiAppBuilder builder, UiSettings settings = null)
     {
         if (settings?.DesktopWindow != null)
@@ -98,7 +101,13 @@ public static class DrawnUiBuilderExtensions
 
     class AppCreatedService : IMauiInitializeService
     {
-        public void Initialize(IServiceProvider services) => Super.RaiseAppCreated(services);
+        public void Initialize(IServiceProvider services)
+        {
+            Super.Services = services;
+            var dispatcher = Microsoft.Maui.Dispatching.Dispatcher.GetForCurrentThread();
+            if (dispatcher == null || !dispatcher.Dispatch(() => Super.RaiseAppCreated(services)))
+                Super.RaiseAppCreated(services);
+        }
     }
 
     /// <summary>Registers a font file for an alias at a weight (the alias gets the weight number appended).</summary>
