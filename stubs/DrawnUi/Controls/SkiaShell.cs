@@ -223,6 +223,10 @@ public class SkiaShell : ContentPage
         return dispatcher.DispatchAsync(action);
     }
 
+    /// <summary>
+    /// Builds the route's screen, hands items (and "?k=v" queries) to its IQueryAttributable binding context and puts it
+    /// on top; clearStack pops the modals first. There is one stack here, so rootNavigation changes nothing.
+    /// </summary>
     public Task PushModalAsync(string route, bool animated = true, bool useGestures = true, bool useSystemModal = true,
         IDictionary<string, object> items = null, bool rootNavigation = false, bool clearStack = false)
         => OnUi(() => PushRoute(route, items, clearStack));
