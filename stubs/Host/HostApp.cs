@@ -53,7 +53,7 @@ public sealed class HostApp : IDisposable
         Environment.SetEnvironmentVariable("MLINSECTS_API_BASE", host.Server.Urls.First() + "/");
 
         host.Ui.Run(host.Launch).GetAwaiter().GetResult();
-        host.PrintScreen(true);
+        host.PrintScreen(false);
         return host;
     }
 
@@ -225,6 +225,11 @@ public sealed class HostApp : IDisposable
         Say($"[camera] next picture: {file}");
     }
 
+    /// <summary>True when the screen on top (or an open popup) shows this text.</summary>
+    public bool Shows(string text) =>
+        Ui.Run(() => Task.FromResult(Screen.Describe(false).Split(Environment.NewLine)
+            .Any(line => line.Trim() == text || line.Trim().EndsWith(" " + text)))).GetAwaiter().GetResult();
+
     void Report(string problem)
     {
         if (problem != null)
@@ -263,7 +268,7 @@ public sealed class HostApp : IDisposable
             Ui.Run(() => PrintScreen(always, onlyNavigation)).GetAwaiter().GetResult();
             return;
         }
-        var shown = Screen.Describe();
+        var shown = Screen.Describe(always);
         var name = shown.Split(Environment.NewLine)[0];
         if (!always && (shown == _shown || onlyNavigation && name == _shown?.Split(Environment.NewLine)[0]))
             return;
@@ -280,8 +285,30 @@ public sealed class HostApp : IDisposable
 
     public void Dispose()
     {
+        Ui?.Run(EndProcess).GetAwaiter().GetResult();
         System.Diagnostics.Trace.Listeners.Remove(_log);
         Server?.StopAsync().GetAwaiter().GetResult();
         Ui?.Dispose();
+    }
+
+    /// <summary>
+    /// What the end of the app's process does (so a next start in this process starts anew): the app's statics go
+    /// back to their defaults and its handlers leave the drawn UI's static events.
+    /// </summary>
+    void EndProcess()
+    {
+        var app = Application?.Application;
+        App.RequiredDataLoaded = false;
+        App.AuthData = null;
+        Detach(typeof(Super), null, nameof(Super.OnMauiAppCreated), app);
+        Detach(typeof(SkiaImageManager), SkiaImageManager.Instance, nameof(SkiaImageManager.CanReload), app);
+    }
+
+    static void Detach(Type type, object owner, string eventName, object target)
+    {
+        var field = type.GetField(eventName, BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic)!;
+        if (field.GetValue(owner) is Delegate handlers)
+            field.SetValue(owner, handlers.GetInvocationList().Where(h => h.Target != target)
+                .Aggregate((Delegate)null, Delegate.Combine));
     }
 }

@@ -16,8 +16,11 @@ static class Screen
 
     static Element Top => App.Shell as Element ?? Microsoft.Maui.Controls.Application.Current?.Windows.FirstOrDefault()?.Page;
 
-    /// <summary>"[screen] Name (route)" and then the texts and Tags it shows, one a line.</summary>
-    public static string Describe()
+    /// <summary>
+    /// "[screen] Name" and then the texts it shows, one a line, each with its control's Tag; Tags of controls without
+    /// text only when they take taps by a command, or all when asked.
+    /// </summary>
+    public static string Describe(bool allTags)
     {
         var top = Top;
         var shell = top as SkiaShell;
@@ -27,7 +30,8 @@ static class Screen
         {
             var tag = string.IsNullOrEmpty(shown.Control.Tag) ? "" : $"#{shown.Control.Tag} ";
             var text = shown.Control is SkiaMauiEntry ? $"[{shown.Text}]" : shown.Text;
-            if (tag.Length > 0 || !string.IsNullOrWhiteSpace(text))
+            if (!string.IsNullOrWhiteSpace(text) || tag.Length > 0
+                && (allTags || AddGestures.GetCommandTapped(shown.Control) != null || shown.Control is SkiaMauiEntry))
                 lines.Add($"  {tag}{text}".TrimEnd());
         }
         return string.Join(Environment.NewLine, lines);

@@ -61,9 +61,11 @@ public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherP
         return true;
     }
 
-    /// <summary>Runs the function on the UI thread and waits for its result (awaiting any task it returns).</summary>
+    /// <summary>Runs the function on the UI thread (at once when called there) for its result, awaiting any task it returns.</summary>
     public Task<T> Run<T>(Func<Task<T>> function)
     {
+        if (IsUiThread)
+            return function();
         var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
         Dispatch(async () =>
         {
