@@ -22,7 +22,8 @@ public sealed class DetectionHostFixture : IDisposable
     public DetectionHostFixture()
     {
         Host = HostApp.Start(Path.Combine(Folder, "data"));
-        Host.Settle();
+        // A new user gets the start paywall once the app's data has loaded; the tests begin behind it.
+        Host.WaitFor(() => App.Shell.GetTopmostView() is ScreenPaywallStart, 15000);
     }
 
     /// <summary>A solid-colour PNG (the camera's scene), or a file that is no image when color is null.</summary>
@@ -92,8 +93,9 @@ public class IdentifyFromCameraTests
 
     T WaitForTop<T>() where T : SkiaControl
     {
-        Host.WaitFor(() => (Shell.Popups.LastOrDefault() ?? Shell.GetTopmostView()) is T);
-        return Assert.IsType<T>(Shell.Popups.LastOrDefault() ?? Shell.GetTopmostView());
+        Assert.True(Host.WaitFor(() => (Shell.Popups.LastOrDefault() ?? Shell.GetTopmostView()) is T),
+            $"{typeof(T).Name} did not open; the host printed:\n" + string.Join("\n", Host.Transcript.TakeLast(12)));
+        return (T)(Shell.Popups.LastOrDefault() ?? Shell.GetTopmostView());
     }
 
     void Capture(SKColor color)
