@@ -123,6 +123,7 @@ public class IdentifyFromCameraTests
         var first = ((RecognitionViewModel)results.BindingContext).RecognizedItems.First();
         Assert.Equal(DragonflyId, first.Id);
         Assert.Equal("Emperor Dragonfly", first.Title);
+        Assert.True(Host.Shows("Emperor Dragonfly"), string.Join("\n", Host.Transcript.TakeLast(40)));
     }
 
     [Fact]
