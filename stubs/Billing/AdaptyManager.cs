@@ -88,10 +88,18 @@ public class AdaptyManager : INotifyPropertyChanged
         return BuildPaywall(placementId, lang);
     }
 
+    public string UserGroup { get; private set; }
+
+    /// <summary>
+    /// Keeps the user's A/B group; false for an empty one.
+    /// </summary>
     public async Task<bool> SetUserGroup(string group)
     {
         await Task.Yield();
-        return IsActivated && !string.IsNullOrEmpty(group);
+        if (string.IsNullOrEmpty(group))
+            return false;
+        UserGroup = group;
+        return true;
     }
 
     public async Task<bool> PurchaseProduct(PaywallProduct product)

@@ -599,6 +599,14 @@ namespace MLInsects.Models
                 else
                 {
                     var nodeScore = 0f;
+
+                    // The node is re-queued beneath its children, only while it has no entry yet.
+                    // The placeholder sum written just below stops it from being queued again.
+                    if (!results.ContainsKey(currentNode.Id))
+                    {
+                        stack.Push(currentNode);
+                    }
+
                     foreach (var childId in children)
                     {
                         var child = Nodes[childId];
@@ -612,13 +620,6 @@ namespace MLInsects.Models
                         {
                             nodeScore += results[child.Id];
                         }
-                    }
-
-                    // The node is re-queued only while it has no entry yet. The placeholder sum
-                    // written just below stops it from being queued again.
-                    if (!results.ContainsKey(currentNode.Id))
-                    {
-                        stack.Push(currentNode);
                     }
 
                     // On the first pass this sum may be partial. The second pass, after the
