@@ -268,12 +268,12 @@ public sealed class HostApp : IDisposable
             Ui.Run(() => PrintScreen(always, onlyNavigation)).GetAwaiter().GetResult();
             return;
         }
-        var shown = Screen.Describe(always);
+        var shown = Screen.Describe(false);
         var name = shown.Split(Environment.NewLine)[0];
         if (!always && (shown == _shown || onlyNavigation && name == _shown?.Split(Environment.NewLine)[0]))
             return;
         _shown = shown;
-        Say(shown);
+        Say(always ? Screen.Describe(true) : shown);
     }
 
     /// <summary>The app's log (Android's logcat) as [log] lines.</summary>

@@ -82,9 +82,10 @@ public class JobsTests
         AssertShows("Western Honey Bee");
         Assert.True(_host.Shows("European Stag Beetle"));
 
+        var before = _host.Transcript.Count;
         Run("type SearchEntry qqqq");
         Assert.True(_host.WaitFor(() => !_host.Shows("Western Honey Bee"), 5000));
-        Assert.DoesNotContain(_host.Transcript, l => l.StartsWith("[dialog]"));
+        Assert.DoesNotContain(_host.Transcript.Skip(before), l => l.StartsWith("[dialog]") || l.StartsWith("[error]"));
     }
 
     [Fact]
@@ -122,5 +123,45 @@ public class JobsTests
         Run("back");
         Assert.Contains(_host.Transcript, l => l.StartsWith("[toast] Press back", StringComparison.OrdinalIgnoreCase));
         Assert.IsType<MainScreen>(Shell.GetTopmostView());
+    }
+
+    [Fact]
+    public void Purchase_and_restore_on_the_start_paywall_end_unpaid_with_the_apps_messages()
+    {
+        Run("tap Collection", "tap Premium become");
+        Assert.True(_host.WaitFor(() => Shell.GetTopmostView() is ScreenPaywallStart, 5000));
+
+        Run("tap Subscribe annually");
+        Assert.True(_host.WaitFor(() => _host.TopDialog?.Title == "Error", 5000));
+        Run("tap Ok", "tap Restore premium");
+        Assert.True(_host.WaitFor(() => _host.TopDialog?.Message == "No purchases to restore", 5000));
+        Run("tap Ok");
+        Assert.False(App.Singletons.AdaptyManager.HasPremium);
+        Assert.IsType<ScreenPaywallStart>(Shell.GetTopmostView());
+    }
+
+    [Fact]
+    public void Settings_copy_the_user_id_and_share_the_app_through_the_system()
+    {
+        Run("tap Settings", "tap Tap to copy user i", "tap Share friends");
+        Assert.Contains("[clipboard] " + App.Instance.User.Key, _host.Transcript);
+        Assert.Contains(_host.Transcript, l => l.StartsWith("[share]") && l.Contains("/share"));
+    }
+
+    [Fact]
+    public void A_language_change_rebuilds_the_shell_in_that_language()
+    {
+        var shell = Shell;
+        Run("tap Settings", "tap Change language setting", "tap Deutsch");
+        try
+        {
+            Assert.True(_host.WaitFor(() => Shell != shell && Shell.GetTopmostView() is ScreenPaywallStart, 5000));
+            Assert.Equal("de", App.SelectedLang);
+            AssertShows("39,99$ per year");
+        }
+        finally
+        {
+            Run("back", "tap Settings", "tap Change language setting", "tap English", "back");
+        }
     }
 }
