@@ -11,6 +11,11 @@ public class BaseViewModel : BindableObject, IDisposable
     bool _isBusy;
     bool _disposed;
 
+    /// <summary>
+    /// Shows the debug-only controls (the mock purchase button), off in a run.
+    /// </summary>
+    public bool IsDebug => MauiProgram.IsDebug;
+
     public bool IsBusy
     {
         get => _isBusy;
