@@ -239,8 +239,14 @@ public sealed class HostApp : IDisposable
     /// <summary>Waits for the app to settle (UI thread idle a while), then prints the screen if it changed.</summary>
     public void Settle(int quietMs = 300, int timeoutMs = 5000)
     {
-        WaitFor(() => false, quietMs);
-        WaitFor(() => Ui.IsIdle, timeoutMs);
+        var until = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+        var quietSince = DateTime.UtcNow;
+        while (DateTime.UtcNow < until && DateTime.UtcNow - quietSince < TimeSpan.FromMilliseconds(quietMs))
+        {
+            Thread.Sleep(20);
+            if (!Ui.IsIdle)
+                quietSince = DateTime.UtcNow;
+        }
         PrintScreen(false);
     }
 
