@@ -64,6 +64,7 @@ public static class MauiProgram
         container.AddTransient<TakePictureViewModel>();
         container.AddTransient<EditCollectionItemViewModel>();
         container.AddTransient<ItemDetailsViewModel>();
+        container.AddTransient<IItemDetailsViewModel, ItemDetailsViewModel>();
         container.AddTransient<CollectionItemDetailsViewModel>();
         container.AddTransient<EditUserProfileViewModel>();
         container.AddTransient<MainPageViewModel>();
