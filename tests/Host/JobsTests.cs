@@ -164,4 +164,19 @@ public class JobsTests
             Run("back", "tap Settings", "tap Change language setting", "tap English", "back");
         }
     }
+
+    [Fact]
+    public void Profile_saves_the_typed_name_and_the_picked_avatar_under_app_data()
+    {
+        var picture = Path.Combine(Path.GetTempPath(), $"avatar-{Guid.NewGuid():N}.png");
+        File.WriteAllBytes(picture, [137, 80, 78, 71]);
+        Run("tap Collection", "tap BtnProfile", "tap Edit name titl", "type name anna maria", "tap Ok");
+        Assert.True(_host.WaitFor(() => App.Instance.User.Name == "Anna Maria", 5000));
+
+        Run("pick " + picture, "tap Edit photo titl", "tap Upload from galler");
+        Assert.True(_host.WaitFor(() => App.Instance.User.Avatar != null, 5000));
+        Assert.StartsWith(Microsoft.Maui.Storage.FileSystem.AppDataDirectory, App.Instance.User.Avatar);
+        Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes(App.Instance.User.Avatar));
+        File.Delete(picture);
+    }
 }
