@@ -40,6 +40,8 @@ static class Screen
     /// <summary>The control shown with that text (or Tag), the topmost one when several match; null when none.</summary>
     static SkiaControl Find(string what, Func<SkiaControl, bool> kind = null)
     {
+        if (string.IsNullOrWhiteSpace(what))
+            return null;
         var shown = Shown(Top).Where(s => kind == null || kind(s.Control)).ToList();
         return (shown.LastOrDefault(s => string.Equals(s.Text?.Trim(), what, StringComparison.OrdinalIgnoreCase))
                 ?? shown.LastOrDefault(s => string.Equals(s.Control.Tag, what, StringComparison.OrdinalIgnoreCase))
