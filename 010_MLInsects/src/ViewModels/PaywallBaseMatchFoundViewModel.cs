@@ -98,8 +98,10 @@ public class PaywallBaseMatchFoundViewModel : PaywallBaseViewModel
 
     private async Task MockPurchase()
     {
-        // Grants 3 recognitions locally, with no store transaction, then runs the normal success
-        // path.
+        // Debug builds only: grants 3 recognitions locally, with no store transaction, then runs
+        // the normal success path.
+        if (!IsDebug)
+            return;
         App.Singletons.AdaptyManager.GrantPurchasedRecognitions(3);
         OnPurchaseSuccess("mock_recognitions");
     }
