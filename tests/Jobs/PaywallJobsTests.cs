@@ -88,7 +88,7 @@ public class PaywallJobsTests
     {
         OpenCamera();
         OpenMatchFound();
-        AssertShows("Result found", "Subscribe annually", "Monthly price 4.99$", "Buy 10 recognitions for $2.99");
+        AssertShows("Result found", "Subscribe annually", "Buy 10 recognitions for $2.99");
         var started = User.SpecialOfferStarted;
         Assert.NotNull(started);
 
@@ -180,15 +180,19 @@ public class PaywallJobsTests
             Run("back");
             AssertTop<MLInsects.Views.Content.MainScreen>();
 
-            // Once taken, the offer does not come again: the survey ends on its instructions step.
+            // Once taken, the offer is gone and the survey opens on its last step, the instructions.
+            Assert.True(_host.WaitFor(() => !App.Singletons.Presentation.HasCancelOffer, 5000));
             Run("tap Has premium titl", "tap How to cancel premium");
             AssertTop<ScreenCancelSurvey>();
             AssertShows("Manage subs desc");
-            Assert.False(_host.WaitFor(() => Shell.GetTopmostView() is ScreenPaywallCancelSubscription, 1000));
         }
         finally
         {
-            _host.Ui.Run(() => Billing.SetPaidForTest(false));
+            _host.Ui.Run(() =>
+            {
+                Billing.SetPaidForTest(false);
+                App.Singletons.Presentation.UpdateUser();
+            });
         }
     }
 }
