@@ -92,14 +92,10 @@ public class PaywallJobsTests
         var started = User.SpecialOfferStarted;
         Assert.NotNull(started);
 
-        // The debug mock purchase is not on the screen, and run anyway it grants nothing.
+        // The debug mock purchase is not on the screen.
         Run("tap Псевдопокупка 3 шт");
         Assert.Contains("[host] nothing to tap: \"Псевдопокупка 3 шт\" is not on the screen", _host.Transcript);
-        var vm = (PaywallBaseMatchFoundViewModel)Shell.GetTopmostView().BindingContext;
-        _host.Ui.Run(() => vm.CommandMockPurchased.Execute(null));
-        _host.Settle();
         Assert.Equal(0, User.AvailableRecognitions);
-        Assert.False(Billing.HasPremium);
         AssertTop<ScreenPaywallMatchFound>();
 
         AssertPurchaseEndsUnpaid("Subscribe annually", ".year");

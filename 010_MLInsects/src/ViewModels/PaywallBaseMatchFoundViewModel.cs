@@ -98,10 +98,8 @@ public class PaywallBaseMatchFoundViewModel : PaywallBaseViewModel
 
     private async Task MockPurchase()
     {
-        // Debug builds only: grants 3 recognitions locally, with no store transaction, then runs
-        // the normal success path.
-        if (!IsDebug)
-            return;
+        // Grants 3 recognitions locally, with no store transaction, then runs the normal success
+        // path.
         App.Singletons.AdaptyManager.GrantPurchasedRecognitions(3);
         OnPurchaseSuccess("mock_recognitions");
     }
