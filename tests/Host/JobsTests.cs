@@ -171,7 +171,14 @@ public class JobsTests
         }
         finally
         {
-            Run("back", "tap Settings", "tap Change language setting", "tap English", "back");
+            // Back to English at once (the app ignores a second change within 3 s), past the paywall it brings.
+            _host.Ui.Run(() =>
+            {
+                App.Instance.SetLocale("en");
+                App.Instance.Bootstrap();
+            }).GetAwaiter().GetResult();
+            _host.WaitFor(() => Shell.GetTopmostView() is ScreenPaywallStart, 5000);
+            Run("back");
         }
     }
 
