@@ -19,7 +19,7 @@ namespace Android.Content
 
         protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        /// <summary>The activities this device was asked to start (no other apps are installed here).</summary>
+        /// <summary>The activities this device was asked to start (no other apps but a mail app are installed here).</summary>
         internal static readonly List<Intent> Started = new();
 
         public string PackageName => Microsoft.Maui.ApplicationModel.AppInfo.Current.PackageName;
@@ -33,6 +33,11 @@ namespace Android.Content
             lock (Started)
                 Started.Add(intent);
             Console.WriteLine($"[android] startActivity {intent}");
+            // The mail app takes a message to an address, also when picked from a chooser: the system's e-mail composer.
+            if ((intent.Action == Intent.ActionChooser ? intent.Extras.GetValueOrDefault(Intent.ExtraIntent) : intent) is Intent { IsMail: true } mail)
+                Microsoft.Maui.ApplicationModel.Communication.Email.Default.ComposeAsync(new(
+                    mail.Extras.GetValueOrDefault(Intent.ExtraSubject) as string, mail.Extras.GetValueOrDefault(Intent.ExtraText) as string,
+                    (string[])mail.Extras[Intent.ExtraEmail]));
         }
 
         public Java.IO.File GetExternalFilesDir(string type)
@@ -108,8 +113,11 @@ namespace Android.Content
             return this;
         }
 
-        /// <summary>The activity that would handle the intent: none, no other apps are installed on this device.</summary>
-        public ComponentName ResolveActivity(PM.PackageManager pm) => Component;
+        /// <summary>The activity that would handle the intent: the mail app for a message to an address, else none (no other apps are installed on this device).</summary>
+        public ComponentName ResolveActivity(PM.PackageManager pm) =>
+            Component ?? (IsMail ? new ComponentName("com.android.email", "com.android.email.activity.ComposeActivityEmail") : null);
+
+        internal bool IsMail => Action == ActionSend && Extras.GetValueOrDefault(ExtraEmail) is string[];
 
         public static Intent CreateChooser(Intent target, string title) =>
             new Intent(ActionChooser).Put(ExtraIntent, target).Put(ExtraTitle, title);

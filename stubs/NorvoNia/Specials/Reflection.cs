@@ -20,7 +20,10 @@ public static class Reflection
             if (!from.CanRead || from.GetIndexParameters().Length > 0)
                 continue;
 
-            var to = targetType.GetProperty(from.Name, BindingFlags.Public | BindingFlags.Instance);
+            // A property the target has too (also one a derived class hides with its own) is set as it is.
+            var to = from.DeclaringType!.IsInstanceOfType(target)
+                ? from
+                : targetType.GetProperty(from.Name, BindingFlags.Public | BindingFlags.Instance);
             if (to == null || !to.CanWrite || to.SetMethod?.IsPublic != true || to.GetIndexParameters().Length > 0
                 || !to.PropertyType.IsAssignableFrom(from.PropertyType))
                 continue;
