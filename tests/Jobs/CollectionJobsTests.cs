@@ -78,6 +78,12 @@ public class CollectionJobsTests
         return _host.Transcript.Last(l => l.StartsWith("[screen]"));
     }
 
+    void AssertAsks(string question)
+    {
+        _host.WaitFor(() => _host.TopDialog != null, 5000);
+        Assert.Equal(question, _host.TopDialog?.Message);
+    }
+
     [Fact]
     public void Finds_are_listed_newest_first_an_edit_reidentifies_through_the_lookup_and_delete_asks_first()
     {
@@ -86,7 +92,7 @@ public class CollectionJobsTests
             _host.Do(line);
         Assert.True(_host.WaitFor(() => _host.Shows("Western Honey Bee"), 5000), LastScreen());
         _host.Do("tap Western Honey Bee");
-        Assert.Equal("Identify as Western Honey Bee?", _host.TopDialog?.Message);
+        AssertAsks("Identify as Western Honey Bee?");
         _host.Do("tap Ok");
         Assert.True(_host.WaitFor(() => _host.Shows("Western Honey Bee") && !_host.Shows("Emperor Dragonfly"), 5000), LastScreen());
 
@@ -98,7 +104,7 @@ public class CollectionJobsTests
 
         var bee = App.Instance.User.Collection.Single(c => c.Title == "Western Honey Bee").DetectionUid;
         _host.Do("tap Delete insect butto");
-        Assert.Equal("Delete Western Honey Bee?", _host.TopDialog?.Message);
+        AssertAsks("Delete Western Honey Bee?");
         _host.Do("tap Ok");
         Assert.True(_host.WaitFor(() => !_host.Shows("Western Honey Bee") && _host.Shows("Emperor Dragonfly"), 5000), LastScreen());
         Assert.DoesNotContain(bee, App.Singletons.Preferences.Get("User", ""));
