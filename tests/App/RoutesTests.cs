@@ -1,30 +1,30 @@
 using System.Reflection;
 using DrawnUi.Maui.Controls;
-using MLInsects.Tests.Host;
+using MLInsects.Host;
 using Xunit;
 
 namespace MLInsects.Tests.Views;
 
 /// <summary>
 /// The app built by MauiProgram.CreateMauiApp (started by the host) builds the screen of every route in AppRoutes
-/// through its own services, as the shell does on navigation.
+/// through its own services, as the shell does on navigation. Its own app: building the screens runs their view models.
 /// </summary>
-[Collection("Host jobs")]
+[Collection("Host")]
 public class RoutesTests
 {
-    readonly HostFixture _app;
-
-    public RoutesTests(HostFixture app) => _app = app;
-
     [Fact]
     public void Every_route_builds_its_screen_from_the_apps_services()
     {
-        var create = typeof(SkiaShell).GetMethod("CreateRouteContent", BindingFlags.Instance | BindingFlags.NonPublic);
-        foreach (var (route, type) in AppRoutes.GetRoutes())
+        var data = Directory.CreateTempSubdirectory("host-routes").FullName;
+        using (var host = HostApp.Start(data))
         {
-            var screen = _app.Host.Ui.Run(() => Task.FromResult(create.Invoke(App.Shell, new object[] { route }))).GetAwaiter().GetResult();
-            Assert.IsType(type, screen);
-            (screen as IDisposable)?.Dispose();
+            var create = typeof(SkiaShell).GetMethod("CreateRouteContent", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (var (route, type) in AppRoutes.GetRoutes())
+            {
+                var screen = host.Ui.Run(() => Task.FromResult(create.Invoke(App.Shell, new object[] { route }))).GetAwaiter().GetResult();
+                Assert.IsType(type, screen);
+            }
         }
+        Directory.Delete(data, true);
     }
 }
