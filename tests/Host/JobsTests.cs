@@ -24,6 +24,19 @@ public sealed class HostFixture : IDisposable
             Host.Do("back");
     }
 
+    /// <summary>Closes what a test left open and goes back to the Home tab.</summary>
+    public void Reset()
+    {
+        Host.Ui.Run(async () =>
+        {
+            while (App.Shell.Popups.Count > 0)
+                await App.Shell.ClosePopupAsync(false);
+            while (App.Shell.NavigationStackModals.Count > 0)
+                await App.Shell.PopModalAsync(false);
+        }).GetAwaiter().GetResult();
+        Host.Do("tap Home");
+    }
+
     public void Dispose()
     {
         Host.Dispose();
@@ -46,14 +59,7 @@ public class JobsTests
     public JobsTests(HostFixture app)
     {
         _host = app.Host;
-        _host.Ui.Run(async () =>
-        {
-            while (Shell.Popups.Count > 0)
-                await Shell.ClosePopupAsync(false);
-            while (Shell.NavigationStackModals.Count > 0)
-                await Shell.PopModalAsync(false);
-        }).GetAwaiter().GetResult();
-        _host.Do("tap Home");
+        app.Reset();
     }
 
     LocalDatabase Db() => App.Instance.Services.GetRequiredService<LocalDatabase>();

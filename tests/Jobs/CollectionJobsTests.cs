@@ -15,19 +15,11 @@ namespace MLInsects.Tests.Jobs;
 public class CollectionJobsTests
 {
     readonly HostApp _host;
-    static SkiaShell Shell => App.Shell;
 
     public CollectionJobsTests(HostFixture app)
     {
         _host = app.Host;
-        _host.Ui.Run(async () =>
-        {
-            while (Shell.Popups.Count > 0)
-                await Shell.ClosePopupAsync(false);
-            while (Shell.NavigationStackModals.Count > 0)
-                await Shell.PopModalAsync(false);
-        }).GetAwaiter().GetResult();
-        _host.Do("tap Home");
+        app.Reset();
     }
 
     /// <summary>Billing answers paid or unpaid, and the screens show it (as after the app's own purchase).</summary>

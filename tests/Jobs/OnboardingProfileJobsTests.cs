@@ -20,14 +20,7 @@ public class OnboardingProfileJobsTests
     public OnboardingProfileJobsTests(HostFixture app)
     {
         _host = app.Host;
-        _host.Ui.Run(async () =>
-        {
-            while (Shell.Popups.Count > 0)
-                await Shell.ClosePopupAsync(false);
-            while (Shell.NavigationStackModals.Count > 0)
-                await Shell.PopModalAsync(false);
-        }).GetAwaiter().GetResult();
-        _host.Do("tap Home");
+        app.Reset();
     }
 
     void Run(params string[] lines)
