@@ -33,15 +33,15 @@ public static class Mapping
         config.ForType<InsectFullDto, CollectionItem>()
             .AfterMapping(dest => dest.Init());
 
-        // Merging into a saved find keeps what only the find has: its id, photo files and date.
+        // Merging into a saved find keeps what only the find has: its id, photo files and dates.
         config.ForType<InsectFullItem, CollectionItem>()
             .IgnoreNullValues(true)
-            .Ignore(nameof(CollectionItem.CreatedAt))
+            .Ignore(nameof(CollectionItem.CreatedAt), nameof(CollectionItem.UpdatedAt))
             .AfterMapping(dest => dest.Init());
 
         config.ForType<CollectionItem, CollectionItem>()
             .IgnoreNullValues(true)
-            .Ignore(nameof(CollectionItem.CreatedAt))
+            .Ignore(nameof(CollectionItem.CreatedAt), nameof(CollectionItem.UpdatedAt))
             .AfterMapping(dest => dest.Init());
 
         return config;
