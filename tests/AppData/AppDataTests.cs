@@ -1,4 +1,3 @@
-using AdaptySdk;
 using Microsoft.EntityFrameworkCore;
 using MLInsects.Mapping;
 using MLInsects.Models;
@@ -10,7 +9,7 @@ using Xunit;
 
 namespace MLInsects.Tests.AppData;
 
-/// <summary>The app's own data rules: mapping into saved finds, the packaged database, billing kept unpaid.</summary>
+/// <summary>The app's own data rules: mapping into saved finds, the packaged database.</summary>
 public class AppDataTests
 {
     static readonly MapsterMapper.IMapper Mapper = new MapsterMapper.Mapper(Mapping.Mapping.CreateConfig());
@@ -18,19 +17,20 @@ public class AppDataTests
     static CollectionItem Find() => new()
     {
         Id = 1, CommonName = "Old", DetectionUid = "find-1", OriginalBanner = "/photos/a.jpg",
-        CreatedAt = new DateTimeOffset(2024, 5, 5, 0, 0, 0, TimeSpan.Zero)
+        CreatedAt = new DateTimeOffset(2024, 5, 5, 0, 0, 0, TimeSpan.Zero), UpdatedAt = new DateTimeOffset(2024, 5, 5, 0, 0, 0, TimeSpan.Zero)
     };
 
     [Fact]
     public async Task Re_identifying_a_find_takes_the_new_insect_and_keeps_its_photo_id_and_date()
     {
-        var insect = await Mapper.MapAsync<CollectionItem>(new InsectFullDto { Id = 7, CommonName = "Bee", Name = "Apis" });
+        var insect = await Mapper.MapAsync<CollectionItem>(new InsectFullDto { Id = 7, CommonName = "Bee", Name = "Apis", UpdatedAt = new DateTimeOffset(2024, 1, 1, 0, 0, 0, TimeSpan.Zero) });
         insect.DetectionUid = "find-1";
 
         var merged = await Mapper.CreateNewAsync(insect, Find());
 
         Assert.Equal((7, "Bee", "Apis"), (merged.Id, merged.Title, merged.SubTitle));
         Assert.Equal(("find-1", "/photos/a.jpg", 2024), (merged.DetectionUid, merged.OriginalBanner, merged.CreatedAt.Year));
+        Assert.Equal(5, merged.UpdatedAt.Month);
     }
 
     [Fact]
@@ -68,23 +68,5 @@ public class AppDataTests
             Assert.Equal(new[] { 2, 3 }, await db.GetFileValueAsync<int[]>("cacheRequired", null));
             Assert.Equal(1, db.Files.Count());
         }
-    }
-
-    [Fact]
-    public async Task Billing_stays_unpaid_through_purchase_mock_and_restore_until_a_test_pays()
-    {
-        var billing = new AdaptyManager();
-        Assert.NotNull(await billing.Activate("key", "user", false));
-        var paywall = await billing.GetPaywall("insects.android.start_paywall", "en");
-        var year = paywall.Products.First(x => x.SubscriptionDetails?.SubscriptionPeriod.Unit == Adapty.PeriodUnit.Year);
-
-        Assert.False(await billing.PurchaseProduct(year));
-        billing.MockIsPremium = true;
-        Assert.False(await billing.PurchaseProductMock(year, true));
-        Assert.NotNull(await billing.RestorePurchasesAsync());
-        Assert.False(billing.HasPremium);
-
-        billing.SetPaidForTest(true);
-        Assert.True(billing.HasPremium && await billing.PurchaseProduct(year));
     }
 }

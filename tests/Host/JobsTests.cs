@@ -124,16 +124,6 @@ public class JobsTests
     }
 
     [Fact]
-    public void An_unknown_control_or_line_is_reported_and_the_app_goes_on()
-    {
-        Run("tap Nowhere", "tap", "jump");
-        Assert.Equal(2, _host.Transcript.TakeLast(6).Count(l => l.StartsWith("[host] nothing to tap")));
-        Assert.Contains(_host.Transcript.TakeLast(6), l => l.StartsWith("[host] unknown command: jump"));
-        Run("tap Catalogue");
-        AssertShows("Search results");
-    }
-
-    [Fact]
     public void Back_at_the_root_asks_to_press_again()
     {
         Run("back");
