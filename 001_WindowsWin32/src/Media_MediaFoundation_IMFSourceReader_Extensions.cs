@@ -56,7 +56,10 @@ internal static class Media_MediaFoundation_IMFSourceReader_Extensions
         fixed (global::System.Guid* guidAttribute2 = &guidAttribute)
         {
             // The PROPVARIANT returned here is owned by the caller, who must clear it after use.
-            @this.GetPresentationAttribute(dwStreamIndex, guidAttribute2, out pvarAttribute);
+            fixed (global::Windows.Win32.System.Com.StructuredStorage.PROPVARIANT* pvarAttribute2 = &pvarAttribute)
+            {
+                @this.GetPresentationAttribute(dwStreamIndex, guidAttribute2, pvarAttribute2);
+            }
         }
     }
 }
