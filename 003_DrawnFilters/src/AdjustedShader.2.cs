@@ -619,7 +619,7 @@ half3 light_add(half3 rgb, float2 fc)
     float2 d = (uv - uLightPos) * float2(aspect, 1.0);
 
     // a gap is longer than it is wide, and it lies along the nearest edge
-    float2 axis = abs(uLightPos.x - 0.5) > abs(uLightPos.y - 0.5) ? float2(0.35, 1.0) : float2(1.0, 0.35);
+    float2 axis = abs(uLightPos.x - 0.5) > abs(uLightPos.y - 0.5) ? float2(1.0, 0.35) : float2(0.35, 1.0);
     float fall = exp(-length(d * axis) * 2.6);
     // and no gap is even: two slow waves along it, nothing that reads as a pattern
     fall *= 0.70 + 0.30 * sin(uv.y * 7.3 + uv.x * 2.1) * sin(uv.x * 4.7 + 1.3);
