@@ -252,6 +252,8 @@ namespace NorvoNia.Maui.Adapty.Platform.Native
                         }
                     }
 
+                    static readonly JniPeerMembers _members = new XAPeerMembers("com/adapty/models/AdaptyViewConfiguration$Asset$Image$ScaleType", typeof(global::NorvoNia.Maui.Adapty.Platform.Native.AdaptyViewConfiguration.Asset.Image.ScaleType));
+
                     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
                     public unsafe override global::Java.Interop.JniPeerMembers JniPeerMembers => _members;

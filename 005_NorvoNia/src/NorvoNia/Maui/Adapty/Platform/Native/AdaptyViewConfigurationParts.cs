@@ -157,12 +157,6 @@ namespace NorvoNia.Maui.Adapty.Platform.Native {
 			public sealed partial class Gradient {
 				internal Gradient (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 			}
-
-			public sealed partial class Image {
-				public sealed partial class ScaleType {
-					static readonly JniPeerMembers _members = new XAPeerMembers ("com/adapty/models/AdaptyViewConfiguration$Asset$Image$ScaleType", typeof (ScaleType));
-				}
-			}
 		}
 	}
 }
