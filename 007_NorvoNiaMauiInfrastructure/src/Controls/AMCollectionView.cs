@@ -102,10 +102,10 @@ namespace NorvoNia.Maui.Infrastructure.Controls
 		/// </summary>
 		public IEnumerable<object> GetVisibleItems()
 		{
-			// The count excludes the last visible cell; first 2 and last 5 yield items 2, 3 and 4.
-			int numVis = this.LastVisibleCell - this.FirstVisibleCell;
+			// The count includes the last visible cell; first 2 and last 5 yield items 2, 3, 4 and 5.
+			int numVis = this.LastVisibleCell - this.FirstVisibleCell + 1;
 
-			if (numVis < 1)
+			if (this.FirstVisibleCell < 0 || numVis < 1)
 			{
 				return null;
 			}
