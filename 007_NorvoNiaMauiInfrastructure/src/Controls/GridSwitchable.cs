@@ -104,6 +104,7 @@ namespace NorvoNia.Maui.Infrastructure.Controls
         void OnResized(object sender, EventArgs e)
         {
             Update();
+            OnSizeChanged(sender, e);
 		}
 
         /// <summary>
@@ -784,7 +785,10 @@ namespace NorvoNia.Maui.Infrastructure.Controls
             var self = bindable as GridSwitchable;
             if (self != null)
             {
-                self.AnimateToSelectedView(self.Animate);
+                if (self.Animation == GridSwitchableAnimation.Carousel)
+                    self.AnimateToSelectedView(self.Animate);
+                else
+                    self.Update();
             }
         }
 
