@@ -65,8 +65,8 @@ public class LazyView<TView> : LazyViewBase, ILazyTab
                     view.Opacity = 0.01;
                     Content = view;
                     
-                    // The callback runs on a pool thread, not the UI thread.
-                    Task.Run(() => { onLoaded?.Invoke(view); });
+                    // The callback runs on the UI thread.
+                    onLoaded?.Invoke(view);
 
                    Content.FadeTo(1, 750).ConfigureAwait(false);
                 });
@@ -139,9 +139,8 @@ public class LazyView<TView> : LazyViewBase, ILazyTab
         if (!IsLazyLoaded)
             return;
 
-        // The test is for ILazyTab, but the cast is to ILazyAware. Content that meets the test but
-        // cannot be cast throws here.
-        if (this.Content is ILazyTab)
+        // Only content that is ILazyAware is passed the update.
+        if (this.Content is ILazyAware)
         {
             ((ILazyAware)Content).UpdateControls(orientation);
         }
@@ -152,7 +151,7 @@ public class LazyView<TView> : LazyViewBase, ILazyTab
         if (!IsLazyLoaded)
             return;
 
-        if (this.Content is ILazyTab)
+        if (this.Content is ILazyAware)
         {
             ((ILazyAware)Content).OnViewAppearing();
         }
@@ -163,7 +162,7 @@ public class LazyView<TView> : LazyViewBase, ILazyTab
         if (!IsLazyLoaded)
             return;
 
-        if (this.Content is ILazyTab)
+        if (this.Content is ILazyAware)
         {
             ((ILazyAware)Content).OnViewDisappearing();
         }
