@@ -105,12 +105,12 @@ public static class AnimaExtensions
                 }
                 catch (Exception e)
                 {
-                    // The flag lets the finished callback stop repeating and report false instead
-                    // of true.
+                    // The flag marks the run as failed; the task completes with false here because
+                    // a paused animation never reaches the finished callback.
                     error = true;
                     anim.Pause();
-                    // Rethrowing with "throw e" resets the stack trace of the original exception.
-                    throw e;
+                    anim.RemoveFromParent();
+                    tcs.TrySetResult(false);
                 }
             },
             delay / 1000.0, //delay
