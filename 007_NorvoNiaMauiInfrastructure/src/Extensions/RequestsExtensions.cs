@@ -25,6 +25,8 @@ public static class RequestsExtensions
                 }
             }
 
+            if (preparedSearch.Count == 0) return query;
+
             // Searches only Title when no field list is given.
             var Fields = new List<string>() { "Title" };
             if (!string.IsNullOrEmpty(fields)) Fields = fields.TagsToList(",");
