@@ -222,7 +222,7 @@ namespace RenleVik.ApiClient
             else
             {
                 HttpRequestMessage message = new HttpRequestMessage(method, url);
-                return await client.SendAsync(message);
+                return await client.SendAsync(message, cancellationToken);
             }
         }
 
