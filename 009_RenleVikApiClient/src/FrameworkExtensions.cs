@@ -54,7 +54,9 @@ namespace RenleVik.ApiClient
         }
         public static T? DeserializeObject<T>(this string json, DefaultContractResolver resolver, JsonSerializerSettings? options = null)
         {
-            return JsonConvert.DeserializeObject<T>(json, new JsonSerializerSettings() { ContractResolver = resolver });
+            var settings = options ?? new JsonSerializerSettings();
+            settings.ContractResolver = resolver;
+            return JsonConvert.DeserializeObject<T>(json, settings);
         }
         public static object? DeserializeObject(string json, Type type, DefaultContractResolver resolver, JsonSerializerSettings? options = null)
         {
