@@ -84,7 +84,7 @@ namespace RenleVik.ApiClient
 		{
 			if (IsDebug) System.Diagnostics.Trace.WriteLine(e);
 
-			Logger?.LogCritical("API " + GetThisMethodName(), e);
+			Logger?.LogCritical(e, "API " + GetThisMethodName());
 	
 			OnException(e);
 		}
@@ -95,6 +95,8 @@ namespace RenleVik.ApiClient
 			{
 				var response = await Request<ApiResponse>(HttpMethod.Post, url, dto,
 					new KeyValuePair<string, string>("Authorization", bearerToken));
+				if (response == null)
+					throw new ApiException($"Request failed for {url}");
 				if (response.StatusCode == HttpStatusCode.OK)
 					return null;
 
@@ -714,7 +716,7 @@ namespace RenleVik.ApiClient
 				
 				var ret = new Exception($"{methodName} {url} {serialized} => {serializedResult}",e);
 
-				Logger?.LogError("API " + sub, ret);
+				Logger?.LogError(ret, "API " + sub);
 			}
 
 			return (res, null);
@@ -804,6 +806,8 @@ namespace RenleVik.ApiClient
 			try
 			{
 				var response = await Request<ApiResponse>(HttpMethod.Post, url, dto);
+				if (response == null)
+					throw new ApiException($"Request failed for {url}");
 				if (response.StatusCode == HttpStatusCode.OK)
 					return null;
 
@@ -838,6 +842,8 @@ namespace RenleVik.ApiClient
 			try
 			{
 				var response = await Request<ApiResponse>(HttpMethod.Delete, url, null);
+				if (response == null)
+					throw new ApiException($"Request failed for {url}");
 				if (response.StatusCode == HttpStatusCode.OK)
 					return null;
 
