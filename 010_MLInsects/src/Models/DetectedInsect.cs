@@ -11,7 +11,7 @@ public class DetectedInsect : InsectItem
         SubTitle = Name;
         if (DefaultPhoto is { } dd)
         {
-            if (dd?.MediumUrl is not null)
+            if (dd?.SmallUrl is not null)
             {
                 Banner = dd.SmallUrl.ToString();
             }
