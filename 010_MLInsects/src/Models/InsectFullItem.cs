@@ -225,7 +225,7 @@ public class InsectFullItem : InsectFullDto, IFromDto, INotifyPropertyChanged, I
                 //set banner from default photo:
                 if (string.IsNullOrEmpty(Banner))
                 {
-                    GallerySmall.Add(dd.SmallUrl.ToString());
+                    GallerySmall.Add(dd.SmallUrl?.ToString());
                     GalleryMedium.Add(dd.MediumUrl.ToString());
                     GalleryLarge.Add(dd.LargeUrl.ToString());
                 }
