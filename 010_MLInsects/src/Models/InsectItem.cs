@@ -93,9 +93,9 @@ public class InsectItem : InsectDto, IFromDto, INotifyPropertyChanged, IItemWith
                 //set banner from default photo:
                 if (string.IsNullOrEmpty(Banner))
                 {
-                    GallerySmall.Add(dd.SmallUrl.ToString());
-                    GalleryMedium.Add(dd.MediumUrl.ToString());
-                    GalleryLarge.Add(dd.LargeUrl.ToString());
+                    GallerySmall.Add(dd.SmallUrl?.ToString());
+                    GalleryMedium.Add(dd.MediumUrl?.ToString());
+                    GalleryLarge.Add(dd.LargeUrl?.ToString());
 
                 }
 
