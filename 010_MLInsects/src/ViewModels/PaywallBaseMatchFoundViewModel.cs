@@ -66,6 +66,7 @@ public class PaywallBaseMatchFoundViewModel : PaywallBaseViewModel
         }
         else
         {
+            _vm.UnlockDetection();
             return false;
         }
     }
