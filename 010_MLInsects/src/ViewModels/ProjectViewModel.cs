@@ -508,7 +508,7 @@ public class ProjectViewModel : BaseViewModel, IPorjectViewModel
                         id = item.Id;
                     }
 
-                    if (context is CollectionItem)
+                    if (context is CollectionItem || item is null)
                     {
                         itemFull = fullItem;
                     }
