@@ -16,6 +16,8 @@ namespace MLInsects.Views.Controls
             BindableProperty.Create(nameof(HiddenLayout), typeof(SkiaControl), typeof(SkiaDrawerWithBackgroundControls),
                 propertyChanged: OnReplaceHiddenLayout);
 
+        private SkiaControl _attachedHiddenLayout;
+
         /// <summary>
         /// The hidden layout is placed at ZIndex -1 so it always draws behind the drawer.
         /// </summary>
@@ -23,7 +25,7 @@ namespace MLInsects.Views.Controls
         {
             // Finds the hidden layout that is currently attached so it can be removed before the
             // new one is added.
-            var current = Views.FirstOrDefault(x => x == HiddenLayout);
+            var current = Views.FirstOrDefault(x => x == _attachedHiddenLayout);
             // Assigning the view that is already attached does nothing, so it is never added
             // twice.
             if (view != current)
@@ -37,6 +39,7 @@ namespace MLInsects.Views.Controls
                     view.ZIndex = -1;
                     AddSubView(view);
                 }
+                _attachedHiddenLayout = view;
             }
         }
 
@@ -58,12 +61,14 @@ namespace MLInsects.Views.Controls
            BindableProperty.Create(nameof(Drawer), typeof(SkiaControl), typeof(SkiaDrawerWithBackgroundControls),
                propertyChanged: OnReplaceDrawer);
 
+        private SkiaControl _attachedDrawer;
+
         /// <summary>
         /// Swaps the drawer child; ZIndex 1 keeps it drawn over the hidden layout.
         /// </summary>
         public virtual void SetDrawer(SkiaControl view)
         {
-            var current = Views.FirstOrDefault(x => x == Drawer);
+            var current = Views.FirstOrDefault(x => x == _attachedDrawer);
             if (view != current)
             {
                 if (current != null)
@@ -75,6 +80,7 @@ namespace MLInsects.Views.Controls
                     view.ZIndex = 1;
                     AddSubView(view);
                 }
+                _attachedDrawer = view;
             }
         }
 
