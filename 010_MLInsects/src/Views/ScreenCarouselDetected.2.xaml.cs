@@ -108,7 +108,7 @@ public partial class ScreenCarouselDetected : ItemVariantsCarouselLayout
             BorderP0.BackgroundColor = Resource<Color>("ColorField");
             BorderP0.CornerRadius = 20d;
             BorderP0.HeightRequest = 80;
-            BorderP0.InputTransparent = true;
+            BorderP0.InputTransparent = false;
             BorderP0.IsClippedToBounds = true;
             BorderP0.StrokeColor = Colors.White;
             BorderP0.StrokeWidth = 1;
