@@ -44,7 +44,7 @@ public partial class ScreenCarouselDetected : ItemVariantsCarouselLayout
         frame.SetBinding(SkiaControl.CameraAngleYProperty, new Binding("HeaderCamY", source: this));
         frame.HeightRequest = 206d;
         frame.HorizontalOptions = LayoutOptions.Center;
-        frame.InputTransparent = true;
+        frame.InputTransparent = false;
         frame.IsClippedToBounds = true;
         // A locked 1:1 ratio makes the width follow the 206 height, so the circle is 206 by 206.
         frame.LockRatio = 1d;
