@@ -45,6 +45,18 @@ public class AppDataTests
     }
 
     [Fact]
+    public async Task An_insect_whose_default_photo_has_no_small_picture_still_gets_its_gallery()
+    {
+        var photo = new RenleVik.ApiClient.Models.DefaultPhotoDto { MediumUrl = new Uri("http://127.0.0.1/m.png"), LargeUrl = new Uri("http://127.0.0.1/l.png") };
+
+        var item = await Mapper.MapAsync<InsectItem>(new InsectDto { Id = 1, DefaultPhoto = photo });
+        var details = await Mapper.MapAsync<InsectFullItem>(new InsectFullDto { Id = 1, DefaultPhoto = photo, Size = "5 mm" });
+
+        Assert.Equal(1, item.GalleryTotal);
+        Assert.Equal((1, true), (details.GalleryTotal, details.HasSpecs));
+    }
+
+    [Fact]
     public async Task The_packaged_database_serves_taxa_and_keeps_cache_and_file_values()
     {
         var file = Path.Combine(Directory.CreateTempSubdirectory("app-db").FullName, "app.db3");
