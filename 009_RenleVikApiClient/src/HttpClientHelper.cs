@@ -218,7 +218,7 @@ namespace RenleVik.ApiClient
 				}
 			}
 			
-			var lol = new ApiExceptionWithErrorCode();
+			var errorWithCode = new ApiExceptionWithErrorCode();
 
 			try
 			{
@@ -479,7 +479,7 @@ namespace RenleVik.ApiClient
 						apiError = DeserializeResponse<ApiError>(content);
 						if (apiError != null && apiError.ErrorCode!=null )
 						{
-							lol.ApiError = apiError;
+							errorWithCode.ApiError = apiError;
 							//this is a valid error from the API, pass it thru as is (:
 						}
 					}
@@ -489,12 +489,12 @@ namespace RenleVik.ApiClient
 					}
 
 					// This also runs when the ApiError parse threw, because the empty catch above
-					// leaves lol.ApiError null. The ApiException thrown here goes to the outer
-					// catch. lol.ApiError was just set, so the check after the try still throws
-					// lol with a status-code error.
-					if (lol.ApiError == null)
+					// leaves errorWithCode.ApiError null. The ApiException thrown here goes to the outer
+					// catch. errorWithCode.ApiError was just set, so the check after the try still throws
+					// errorWithCode with a status-code error.
+					if (errorWithCode.ApiError == null)
 					{
-						lol.ApiError = new ApiError((int)response.StatusCode, content);
+						errorWithCode.ApiError = new ApiError((int)response.StatusCode, content);
 						//this is an unexpected error from the API
 						throw new ApiException(
 							$"Unexpected result: {response.StatusCode} {content}", method, url, (int)response.StatusCode);
@@ -516,9 +516,9 @@ namespace RenleVik.ApiClient
 			// a non-OK reply parsed as an ApiError with an ErrorCode. A network failure, a
 			// cancellation, a bad URL or a non-OK reply that does not parse all end with ret still
 			// at default, which is null for these class results.
-			if (lol.ApiError != null)
+			if (errorWithCode.ApiError != null)
 			{
-				throw lol;
+				throw errorWithCode;
 			}
 			return ret;
 		}
