@@ -283,7 +283,7 @@ namespace MLInsects.Models
 
             foreach (var pair in aggregatedScores
                          .OrderByDescending(pair => pair.Value)
-                         .Where(pair => pair.Value > 0.5f).ToArray())
+                         .Where(pair => pair.Value > confidence).ToArray())
             {
                 var match = _db.Nodes.Find(pair.Key);
             }
@@ -324,9 +324,9 @@ namespace MLInsects.Models
             var result = new RenleVik.SDK.Interfaces.RecognitionResult();
 
             _interpreter.Run(buf, _output);
-            var newTry = _output.ToArray<float[]>();
+            var outputs = _output.ToArray<float[]>();
 
-            result.Scores = newTry[0];
+            result.Scores = outputs[0];
             result.UsedImage = resized;
 
             return result;
@@ -466,7 +466,7 @@ namespace MLInsects.Models
 
                 var top = aggregatedScores
                     .OrderByDescending(pair => pair.Value)
-                    .Where(x => x.Value > 0.5f)
+                    .Where(x => x.Value > confidence)
                     .Select(pair => (pair.Key, pair.Value))
                     .ToArray();
 
@@ -673,16 +673,16 @@ namespace MLInsects.Models
             Node node,
             List<int> exclude = null,
             List<int> strictlyExclude = null,
-            int maxLevel = -1)
+            int minRankLevel = -1)
         {
             var predictions = new List<Prediction>();
 
             Node currentNode = node ?? Nodes[rootNodeId];
-            float num = scores.TryGetValue(currentNode.Id, out var value) ? value : 0f;
+            float rootScore = scores.TryGetValue(currentNode.Id, out var value) ? value : 0f;
             Prediction item = new Prediction()
             {
                 Node = currentNode,
-                Score = num
+                Score = rootScore
             };
             predictions.Add(item);
 
@@ -690,36 +690,36 @@ namespace MLInsects.Models
 
             while (childrenIds.Length != 0)
             {
-                Node prediction = null;
+                Node bestChild = null;
                 // Starts at -1 so that a child scoring 0 can still be chosen.
-                float num2 = -1f;
+                float bestScore = -1f;
                 for (int i = 0; i < childrenIds.Length; i++)
                 {
-                    int num3 = childrenIds[i];
-                    float num4 = scores.TryGetValue(num3, out var value2) ? value2 : 0f;
-                    Node node2 = Nodes[num3];
+                    int childId = childrenIds[i];
+                    float childScore = scores.TryGetValue(childId, out var value2) ? value2 : 0f;
+                    Node child = Nodes[childId];
                     // An excluded id is skipped only when it is a leaf. An excluded inner node
-                    // stays walkable. Ids in strictlyExclude and ranks below maxLevel are always
+                    // stays walkable. Ids in strictlyExclude and ranks below minRankLevel are always
                     // skipped.
-                    if (num4 > num2 && (exclude == null || !exclude.Contains(num3) || node2.Children.Length != 0) && (int)node2.RankLevel >= maxLevel && (strictlyExclude == null || !strictlyExclude.Contains(node2.Id)))
+                    if (childScore > bestScore && (exclude == null || !exclude.Contains(childId) || child.Children.Length != 0) && (int)child.RankLevel >= minRankLevel && (strictlyExclude == null || !strictlyExclude.Contains(child.Id)))
                     {
-                        prediction = node2;
-                        num2 = num4;
+                        bestChild = child;
+                        bestScore = childScore;
                     }
                 }
 
-                if (prediction == null)
+                if (bestChild == null)
                 {
                     break;
                 }
 
-                Prediction prediction2 = new Prediction()
+                Prediction prediction = new Prediction()
                 {
-                    Node = prediction,
-                    Score = num2
+                    Node = bestChild,
+                    Score = bestScore
                 };
-                predictions.Add(prediction2);
-                currentNode = prediction;
+                predictions.Add(prediction);
+                currentNode = bestChild;
                 childrenIds = currentNode.Children;
             }            
 
@@ -740,7 +740,7 @@ namespace MLInsects.Models
                 rootNode = Nodes[rootNodeId];
             }
 
-            List<Prediction> a = new List<Prediction>();
+            List<Prediction> picked = new List<Prediction>();
             List<int> exclude = new List<int>();
             List<int> strictlyExclude = new List<int>();
 
@@ -748,8 +748,8 @@ namespace MLInsects.Models
             {
                 // The first pass has no rank floor (-1). Later passes only descend into children
                 // whose RankLevel is at least the highest rank already chosen.
-                int maxLevel = (a.Any() ? ((int)a.Max(b => b.Node.RankLevel)) : (-1));
-                List<Prediction> branch = BuildBestBranch(scores, rootNode, exclude, strictlyExclude, maxLevel);
+                int minRankLevel = (picked.Any() ? ((int)picked.Max(b => b.Node.RankLevel)) : (-1));
+                List<Prediction> branch = BuildBestBranch(scores, rootNode, exclude, strictlyExclude, minRankLevel);
                 Prediction prediction = null;
                 for (int m = branch.Count - 1; m >= 0; m--)
                 {
@@ -759,13 +759,13 @@ namespace MLInsects.Models
                     {
                         // The first prediction must beat the confidence threshold. Later ones are
                         // taken at the deepest qualifying rank whatever their score.
-                        if (a.Count == 0 && branch[m].Score > confidence)
+                        if (picked.Count == 0 && branch[m].Score > confidence)
                         {
                             prediction = branch[m];
                             break;
                         }
 
-                        if (a.Count > 0)
+                        if (picked.Count > 0)
                         {
                             prediction = branch[m];
                             break;
@@ -777,7 +777,7 @@ namespace MLInsects.Models
 
                 if (prediction != null)
                 {
-                    a.Add(prediction);
+                    picked.Add(prediction);
                     // Ancestors go into the soft exclude list. BuildBestBranch still lets a walk
                     // pass through an excluded node that has children, so later branches can reach
                     // sibling subtrees.
@@ -792,14 +792,14 @@ namespace MLInsects.Models
             // Keeps only predictions that are not an ancestor of another prediction, leaving the
             // most specific taxa.
             List<Prediction> localInflated = new List<Prediction>();
-            foreach (var iah in a)
+            foreach (var candidate in picked)
             {
                 bool found = false;
-                foreach (var pt in a)
+                foreach (var other in picked)
                 {
-                    if (pt != iah)
+                    if (other != candidate)
                     {
-                        if (BuildParentTree(pt.Node).Contains(iah.Node.Id))
+                        if (BuildParentTree(other.Node).Contains(candidate.Node.Id))
                         {
                             found = true;
                             break;
@@ -809,14 +809,14 @@ namespace MLInsects.Models
 
                 if (!found)
                 {
-                    localInflated.Add(iah);
+                    localInflated.Add(candidate);
                 }
             }
 
 
-            a = localInflated;
+            picked = localInflated;
 
-            return a;
+            return picked;
         }
 
 
@@ -834,12 +834,12 @@ namespace MLInsects.Models
 
             Node node = rootNode;
 
-            float num = (scores.TryGetValue(rootNode.Id, out var num1) ? num1 : 0);
+            float rootScore = (scores.TryGetValue(rootNode.Id, out var value) ? value : 0);
 
             Prediction item = new Prediction()
             {
                 Node = rootNode,
-                Score = num,
+                Score = rootScore,
                 Rank = (int)rootNode.RankLevel
             };
             predictions.Add(item);
@@ -853,16 +853,16 @@ namespace MLInsects.Models
 
                 foreach (int childId in childrenIds)
                 {
-                    float num2 = (scores.TryGetValue(childId, out var num3) ? num3 : 0);
+                    float score = (scores.TryGetValue(childId, out var value2) ? value2 : 0);
                     Node testnode = Nodes[childId];
 
-                    if (num2 > childScore
+                    if (score > childScore
                         && (exclude == null || !exclude.Contains(childId) || testnode.Children.Length != 0)
                         && (int)testnode.RankLevel >= maxRank
                         && (strictlyExclude == null || !strictlyExclude.Contains(childId)))
                     {
                         childNode = testnode;
-                        childScore = num2;
+                        childScore = score;
                     }
                 }
 
@@ -905,13 +905,13 @@ namespace MLInsects.Models
                 List<int> strictlyExclude = (from prediction in list
                     select prediction.Node.Id).ToList();
 
-                int num = ((list.Count > 0) ? list.Max(prediction => prediction.Rank) : (-1));
+                int minRank = ((list.Count > 0) ? list.Max(prediction => prediction.Rank) : (-1));
 
                 // The list is replaced with each new branch, so Count is never 0 inside the loop
                 // below and the confidence check is not reached.
-                list = BuildPredictions(scores, rootNode, exclude, strictlyExclude, num);
+                list = BuildPredictions(scores, rootNode, exclude, strictlyExclude, minRank);
 
-                Prediction prediction2 = null;
+                Prediction pick = null;
 
                 foreach (Prediction item in list.AsEnumerable().Reverse())
                 {
@@ -927,40 +927,40 @@ namespace MLInsects.Models
                             continue;
                         }
 
-                        prediction2 = item;
+                        pick = item;
                         break;
                     }
 
-                    prediction2 = item;
+                    pick = item;
                     break;
                 }
 
-                if (prediction2 != null)
+                if (pick != null)
                 {
-                    list.Add(prediction2);
+                    list.Add(pick);
                 }
             }
 
             if (list.Count > 0)
             {
-                for (int num2 = list.Count - 1; num2 >= 1; num2--)
+                for (int index = list.Count - 1; index >= 1; index--)
                 {
-                    bool flag = false;
+                    bool isAncestorOfEarlier = false;
 
-                    Prediction currentPrediction = list[num2];
+                    Prediction currentPrediction = list[index];
 
-                    for (int i = 0; i < num2; i++)
+                    for (int i = 0; i < index; i++)
                     {
                         if (BuildParentTree(list[i].Node).Contains(currentPrediction.Node.Id))
                         {
-                            flag = true;
+                            isAncestorOfEarlier = true;
                             break;
                         }
                     }
 
-                    if (flag)
+                    if (isAncestorOfEarlier)
                     {
-                        list.RemoveAt(num2);
+                        list.RemoveAt(index);
                     }
                 }
             }
