@@ -162,7 +162,7 @@ public class AppAdaptyManager : AdaptyManager
 				string.Format(ResStrings.PaywallAnnualPriceOnly,
 					$"{productYearInfo.Price.Amount:0.00}{productYearInfo.Price.CurrencySymbol}");
 
-			var productYearInfo2 = productsInfo.FirstOrDefault(x =>
+			var productYearTrialInfo = productsInfo.FirstOrDefault(x =>
 				x.SubscriptionDetails.IntroductoryOffer is not null && x.SubscriptionDetails.SubscriptionPeriod is
 				{
 					NumberOfUnits: 1,
@@ -177,13 +177,13 @@ public class AppAdaptyManager : AdaptyManager
 			string PaywallPriceAnnual = null;
 			string PaywallPriceDailyTrial = null;
 
-			if (productYearInfo2 is not null)
+			if (productYearTrialInfo is not null)
 			{
 				var eligible = true;
 
 				// A product missing from the eligibility map counts as eligible. Only an explicit
 				// NotEligible hides the trial.
-				if (paywall.ProductsIntroductoryOfferEligibility.TryGetValue(productYearInfo2.VendorProductId,
+				if (paywall.ProductsIntroductoryOfferEligibility.TryGetValue(productYearTrialInfo.VendorProductId,
 						out var status))
 				{
 					eligible = status != Eligibility.NotEligible;
@@ -192,8 +192,8 @@ public class AppAdaptyManager : AdaptyManager
 				if (eligible)
 				{
 					PaywallPriceAnnual = string.Format(ResStrings.PaywallAnnualPriceAutoRenew,
-						$"{productYearInfo2.Price.Amount:0.00}{productYearInfo2.Price.CurrencySymbol}");
-					var firstIntro = productYearInfo2.SubscriptionDetails.IntroductoryOffer.First();
+						$"{productYearTrialInfo.Price.Amount:0.00}{productYearTrialInfo.Price.CurrencySymbol}");
+					var firstIntro = productYearTrialInfo.SubscriptionDetails.IntroductoryOffer.First();
 					PaywallPriceDailyTrial = string.Format(ResStrings.PaywallDailyTrial,
 						firstIntro.SubscriptionPeriod.NumberOfUnits);
 				}
@@ -201,7 +201,7 @@ public class AppAdaptyManager : AdaptyManager
 				{
 					// Clearing the product keeps the UI from offering a trial the store would
 					// refuse. The trial price texts stay null in that case.
-					productYearInfo2 = null;
+					productYearTrialInfo = null;
 				}
 			}
 
@@ -210,7 +210,7 @@ public class AppAdaptyManager : AdaptyManager
 				Id = paywallId,
 				ProductMonth = productMonthInfo,
 				ProductYear = productYearInfo,
-				ProductYearTrial = productYearInfo2,
+				ProductYearTrial = productYearTrialInfo,
 				PriceMonth = productMonthPriceLocalized,
 				PriceMonthOnly = productYearPriceMonthlyLocalized,
 				PriceYearOnly = productYearPriceLocalized,
@@ -265,7 +265,7 @@ public class AppAdaptyManager : AdaptyManager
 				var productYearPriceMonthly = $"{productYearInfo.Price.Amount / 12:0.00}";
 				var productYearPriceMonthlyLocalized = string.Format(ResStrings.PaywallMonthlyPriceOnly, productYearPriceMonthly);
 
-				var productYearInfo2 = productsInfo.FirstOrDefault(x =>
+				var productYearTrialInfo = productsInfo.FirstOrDefault(x =>
 					x.SubscriptionDetails.IntroductoryOffer is not null && x.SubscriptionDetails.SubscriptionPeriod is
 					{
 						NumberOfUnits: 1,
@@ -276,11 +276,11 @@ public class AppAdaptyManager : AdaptyManager
 				string PaywallPriceDailyTrial = null;
 				string PaywallMatchFoundDesc = null;
 
-				if (productYearInfo2 is not null)
+				if (productYearTrialInfo is not null)
 				{
 					var eligible = true;
 
-					if (paywall.ProductsIntroductoryOfferEligibility.TryGetValue(productYearInfo2.VendorProductId,
+					if (paywall.ProductsIntroductoryOfferEligibility.TryGetValue(productYearTrialInfo.VendorProductId,
 							out var status))
 					{
 						eligible = status != Eligibility.NotEligible;
@@ -288,9 +288,9 @@ public class AppAdaptyManager : AdaptyManager
 
 					if (eligible)
 					{
-						var priceTmp = $"{productYearInfo2.Price.Amount:0.00}{productYearInfo2.Price.CurrencySymbol}";
+						var priceTmp = $"{productYearTrialInfo.Price.Amount:0.00}{productYearTrialInfo.Price.CurrencySymbol}";
 						PaywallPriceAnnual = string.Format(ResStrings.PaywallAnnualPriceAutoRenew, priceTmp);
-						var firstIntro = productYearInfo2.SubscriptionDetails.IntroductoryOffer.First();
+						var firstIntro = productYearTrialInfo.SubscriptionDetails.IntroductoryOffer.First();
 						PaywallPriceDailyTrial = string.Format(ResStrings.PaywallDailyTrial,
 							firstIntro.SubscriptionPeriod.NumberOfUnits);
 						// The description always states 3 days, whatever period the introductory
@@ -300,7 +300,7 @@ public class AppAdaptyManager : AdaptyManager
 					}
 					else
 					{
-						productYearInfo2 = null;
+						productYearTrialInfo = null;
 					}
 				}
 
@@ -317,12 +317,12 @@ public class AppAdaptyManager : AdaptyManager
 					// Understand how many recognitions in vendor product id like
 					// *.ml_recognition.18_recognitions
 
-					var regex = Regex.Match(severalProduct.VendorProductId, @"\.(\d+)_recognitions");
-					if (regex.Success)
+					var match = Regex.Match(severalProduct.VendorProductId, @"\.(\d+)_recognitions");
+					if (match.Success)
 					{
 						// For "x.ml_recognition.18_recognitions" the group captures 18. An id that
 						// doesn't match drops the pack and leaves the count at 0.
-						PaywallSeveralCount = int.Parse(regex.Groups[1].Value);
+						PaywallSeveralCount = int.Parse(match.Groups[1].Value);
 						var priceTmp = severalProduct.Price.LocalizedString;
 
 						PaywallPriceSeveral = string.Format(ResStrings.BtnBuyRecognitions, PaywallSeveralCount, priceTmp);
@@ -339,7 +339,7 @@ public class AppAdaptyManager : AdaptyManager
 					ProductMonth = productMonthInfo,
 					PricePerMonthOnly = productYearPriceMonthlyLocalized,
 					ProductYear = productYearInfo,
-					ProductYearTrial = productYearInfo2,
+					ProductYearTrial = productYearTrialInfo,
 					ProductSeveral = severalProduct,
 					PriceMonth = productMonthPriceMonthly,
 					PriceYearOnly = productYearPriceLocalized,

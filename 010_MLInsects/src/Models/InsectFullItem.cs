@@ -19,7 +19,7 @@ public class InsectFullItem : InsectFullDto, IFromDto, INotifyPropertyChanged, I
     private string _SubTitle;
     private string _Description;
     private string _HarmfulDescription;
-    private List<ColorSet> _gradient;
+    private List<ColorSet> _colorTags;
     private int _GalleryTotal;
     private List<ArticleSectionDto> _articles;
     private List<string> _gallerySmall;
@@ -191,14 +191,14 @@ public class InsectFullItem : InsectFullDto, IFromDto, INotifyPropertyChanged, I
     
     public List<ColorSet> ColorTags
     {
-        get => _gradient;
+        get => _colorTags;
         set
         {
-            if (Equals(value, _gradient))
+            if (Equals(value, _colorTags))
             {
                 return;
             }
-            _gradient = value;
+            _colorTags = value;
             OnPropertyChanged();
         }
     }

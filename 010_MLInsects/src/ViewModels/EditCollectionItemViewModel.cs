@@ -115,10 +115,10 @@ namespace MLInsects.ViewModels
                                     {
                                         CommandCloseModal.Execute(null);
 
-                                        var needConfirm =
+                                        var confirmed =
                                             await App.UI.Prompt(MauiProgram.Name,
                                                 string.Format(ResStrings.ConfirmIdentifyAs, item.Title), null);
-                                        if (needConfirm)
+                                        if (confirmed)
                                         {
                                             // Runs after the confirm prompt returns, so the UI is
                                             // not blocked while details are loaded.

@@ -243,8 +243,8 @@ public class EditUserProfileViewModel : ProjectViewModel
                 // Dismissing the sheet yields null, and then nothing runs.
                 MainThread.BeginInvokeOnMainThread(async () =>
                 {
-                    var modal = await App.UI.PresentSelection(options, ResStrings.edit_photo_titl);
-                    (modal as SelectableAction)?.Action?.Invoke();
+                    var selected = await App.UI.PresentSelection(options, ResStrings.edit_photo_titl);
+                    (selected as SelectableAction)?.Action?.Invoke();
                 });
 
 

@@ -86,14 +86,14 @@ public class ItemDetailsViewModel : ProjectViewModel, IItemDetailsViewModel, IFu
                     var image = section.Images.FirstOrDefault();
                     if (image != null)
                     {
-                        var args = image.AbsoluteUri;
+                        var imageUrl = image.AbsoluteUri;
 
                         await Task.Run(async () =>
                         {
                             var vm = ServiceProviderServiceExtensions.GetService<GalleryViewModel>(App.Instance.Services);
                             vm.GalleryItems = new List<string>()
                             {
-                                args
+                                imageUrl
                             };
                             // The popup owns this temporary view model; closing the gallery
                             // disposes it through OnClose.
@@ -190,7 +190,7 @@ public class ItemDetailsViewModel : ProjectViewModel, IItemDetailsViewModel, IFu
     {
         get
         {
-            return new Command(async (async) =>
+            return new Command(async (context) =>
             {
                 if (CheckLockAndSet("CommandAskExpert", 900))
                     return;

@@ -142,7 +142,7 @@ public class NavigationViewModel : BaseViewModel, DrawnUi.Maui.Controls.SkiaShel
         {
             try
             {
-                bool localValue = false;
+                bool offerRunning = false;
                 var dura = TimeSpan.MaxValue;
                 HasLifeTimeOffer = App.Instance.User.HasLifeTimeOffer;
                 
@@ -156,13 +156,13 @@ public class NavigationViewModel : BaseViewModel, DrawnUi.Maui.Controls.SkiaShel
 
                     if (dura.TotalMinutes > 0)
                     {
-                        localValue = true;
+                        offerRunning = true;
                     }
                 }
 
                 // The timer offer shows only while time remains and offer data has loaded. Because
                 // of this, the "-??%" branch below is never reached while this condition holds.
-                HasTimerOffer = localValue && App.Singletons.AdaptyManager.SpecialOfferData != null;
+                HasTimerOffer = offerRunning && App.Singletons.AdaptyManager.SpecialOfferData != null;
 
                 if (HasTimerOffer)
                 {
@@ -452,30 +452,30 @@ public class NavigationViewModel : BaseViewModel, DrawnUi.Maui.Controls.SkiaShel
 
     private async void OnNotificationsReceived(object sender, List<NorvoNia.Maui.Infrastructure.Models.Tree> tree)
     {
-        var tmp = tree.FirstOrDefault((x) => x.Id == "chat");
-        if (tmp != null)
+        var node = tree.FirstOrDefault((x) => x.Id == "chat");
+        if (node != null)
         {
-            NotificationsChat = tmp.Total;
+            NotificationsChat = node.Total;
         }
         else
         {
             NotificationsChat = 0;
         }
 
-        tmp = tree.FirstOrDefault((x) => x.Id == "system");
-        if (tmp != null)
+        node = tree.FirstOrDefault((x) => x.Id == "system");
+        if (node != null)
         {
-            NotificationsSystem = tmp.Total;
+            NotificationsSystem = node.Total;
         }
         else
         {
             NotificationsSystem = 0;
         }
 
-        tmp = tree.FirstOrDefault((x) => x.Id == "profile");
-        if (tmp != null)
+        node = tree.FirstOrDefault((x) => x.Id == "profile");
+        if (node != null)
         {
-            NotificationsProfile = tmp.Total;
+            NotificationsProfile = node.Total;
         }
         else
         {

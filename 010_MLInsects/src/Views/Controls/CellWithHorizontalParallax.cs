@@ -9,10 +9,10 @@ namespace MLInsects.Views.Controls
 			base.OnScrolled();
 			// Shift is 7.5% of the offset, opposite in sign: a cell 100 pts right of centre moves
 			// its banner 7.5 pts left.
-			var xx = -CalculateHorizontalOffsetPts() * .075;
+			var bannerShiftX = -CalculateHorizontalOffsetPts() * .075;
 
 			if (this.ImageBanner != null)
-				this.ImageBanner.TranslationX = xx;
+				this.ImageBanner.TranslationX = bannerShiftX;
 		}
 
 		private double CalculateHorizontalOffsetPts()
