@@ -36,9 +36,7 @@ public class ChangeColorLuminosityExtension : IMarkupExtension<Color>
         // Already within 0..1 after the clamp above; kept as a bound on the result.
         luminosity = Math.Clamp(luminosity, 0d, 1d);
 
-        var newColor = Color.WithLuminosity((float)luminosity);
-
-        return newColor;
+        return Color.WithLuminosity((float)luminosity);
     }
 }
 

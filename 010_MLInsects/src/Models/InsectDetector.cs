@@ -165,7 +165,7 @@ namespace MLInsects.Models
 
         public NodeRecord ConvertNodeToNodeRecord(ImportedNode node)
         {
-            var nodeRecord = new NodeRecord
+            return new NodeRecord
             {
                 Id = node.Id,
                 LeafClassId = node.LeafClassId,
@@ -173,8 +173,6 @@ namespace MLInsects.Models
                 RankLevel = node.RankLevel,
                 ParentId = node.ParentId,
             };
-
-            return nodeRecord;
         }
 
 
@@ -288,9 +286,7 @@ namespace MLInsects.Models
                 var match = _db.Nodes.Find(pair.Key);
             }
 
-            var results = InflateTopPredictions(aggregatedScores, confidence, rootNode);
-
-            return results;
+            return InflateTopPredictions(aggregatedScores, confidence, rootNode);
         }
 
 

@@ -55,8 +55,7 @@ public class CollectionItemDetailsViewModel : ItemDetailsViewModel, IItemDetails
                 {
                     // Each command is guarded by a per-name lock so repeated taps do not start the
                     // same action twice.
-                    var locked = CheckLockAndSet(nameof(CommandAskExpert));
-                    if (locked) return;
+                    if (CheckLockAndSet(nameof(CommandAskExpert))) return;
 
                     try
                     {
@@ -72,7 +71,7 @@ public class CollectionItemDetailsViewModel : ItemDetailsViewModel, IItemDetails
                         string[] recipients = { Constants.EmailExpert };
                         string subject = "Bugs ID: Feedback";
                         string body = string.Format(Constants.EmailExpertBody, App.Instance.User.Key,
-                            ((InsectDto)this.Item).Id);
+                            this.Item.Id);
 
                         var act = Platform.CurrentActivity;
                         var email = new Android.Content.Intent(Android.Content.Intent.ActionSend);
@@ -116,8 +115,7 @@ public class CollectionItemDetailsViewModel : ItemDetailsViewModel, IItemDetails
             return new Command(
                 async (context) =>
                 {
-                    var locked = CheckLockAndSet(nameof(CommandOpenCaptured));
-                    if (locked) return;
+                    if (CheckLockAndSet(nameof(CommandOpenCaptured))) return;
 
                     // Opening the gallery popup is awaited off the calling thread; the gallery
                     // view model is disposed only when the popup closes.
@@ -148,8 +146,7 @@ public class CollectionItemDetailsViewModel : ItemDetailsViewModel, IItemDetails
             return new Command(
                 async (context) =>
                 {
-                    var locked = CheckLockAndSet(nameof(CommandEditItem));
-                    if (locked) return;
+                    if (CheckLockAndSet(nameof(CommandEditItem))) return;
 
                     // The edit screen is not pushed again if it is already the top modal.
                     if (App.Shell.HasTopmostModalBindingContext<EditCollectionItemViewModel>())
@@ -169,8 +166,7 @@ public class CollectionItemDetailsViewModel : ItemDetailsViewModel, IItemDetails
             return new Command(
                 async (context) =>
                 {
-                    var locked = CheckLockAndSet(nameof(CommandSuggestName));
-                    if (locked) return;
+                    if (CheckLockAndSet(nameof(CommandSuggestName))) return;
 
                     // The prompt is shown on the main thread; an empty or whitespace answer counts
                     // as a cancel and leaves the modal open.
@@ -196,8 +192,7 @@ public class CollectionItemDetailsViewModel : ItemDetailsViewModel, IItemDetails
             return new Command(
                 async (context) =>
                 {
-                    var locked = CheckLockAndSet(nameof(CommandSearchAndSelect));
-                    if (locked) return;
+                    if (CheckLockAndSet(nameof(CommandSearchAndSelect))) return;
 
                     // The details modal is closed before the lookup opens so the search shows on
                     // top; the short delay gives the close time to finish before the push.

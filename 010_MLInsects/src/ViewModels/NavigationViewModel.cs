@@ -389,8 +389,7 @@ public class NavigationViewModel : BaseViewModel, DrawnUi.Maui.Controls.SkiaShel
 
     public void HideDicoBtn()
     {
-        var ident = Guid.NewGuid().ToString();
-        queueHideDicoBtn.Enqueue(ident);
+        queueHideDicoBtn.Enqueue(Guid.NewGuid().ToString());
         OnPropertyChanged(nameof(DicoBtnVisible));
     }
 

@@ -22,9 +22,7 @@ namespace MLInsects.Views.Controls
 			var myCellCenterX = GetFuturePositionOnCanvasInPoints().X + Width / 2;
 			var screenCenterX = App.Shell.RootLayout.MeasuredSize.Units.Width / 2;
 
-			double positionedPts = myCellCenterX - screenCenterX;
-
-			return positionedPts;
+			return myCellCenterX - screenCenterX;
 		}
 
 	}
