@@ -347,13 +347,13 @@ public partial class AdjustedShader : SkiaShader, IDisposable
         // Uniforms comes before the lens and light code because both read uLensAmount, uLensFocus
         // and uLightPos. Since it is declared after the filter source, the filter itself cannot
         // read these uniforms.
-        string lensCode = Uniforms + LensCode(lens) + LightCode(light);
+        string appendedCode = Uniforms + LensCode(lens) + LightCode(light);
 
         if (filterCode == null)
         {
             // Without a source, PassThrough supplies both filter_main and the i-prefixed uniforms
             // the appended code relies on.
-            return PassThrough + lensCode + Adjust;
+            return PassThrough + appendedCode + Adjust;
         }
 
         // Both CRLF and lone CR become LF, so the returned code uses only \n line endings whatever
@@ -369,7 +369,7 @@ public partial class AdjustedShader : SkiaShader, IDisposable
         // Only the first match in the text is renamed, so the first `half4 main(` in the source
         // has to be the entry point. The \b and the \s+ keep names like `filter_main(` from
         // matching.
-        return MainSignature().Replace(src, "half4 filter_main(", 1) + lensCode + Adjust;
+        return MainSignature().Replace(src, "half4 filter_main(", 1) + appendedCode + Adjust;
     }
 
     /// <summary>
@@ -869,7 +869,7 @@ public partial class AdjustedShader : SkiaShader, IDisposable
                                             float blur = smoothstep(0.17, 0.45, length(uv - 0.5)) * clamp(uLensAmount, 0.0, 1.0);
                                             if (blur < 0.01) return c;
 
-                                            // The softening a lens three times the Zoom look's asks for (Ivo, 2026-10-15): from a fifth of the frame
+                                            // The softening a lens three times the Zoom look's asks for: from a fifth of the frame
                                             // out, not only in the corners, and about twice the old radius. Five reads could not carry that radius
                                             // without showing each line twice (a disc's reads thin out as it grows, so the radius goes with the
                                             // square root of their number); twelve on a golden-angle spiral can. Only the camera picture is read
@@ -978,7 +978,7 @@ public partial class AdjustedShader : SkiaShader, IDisposable
     // Still water: the picture above the waterline reflected into the lower third, foreshortened and moved by swells.
     private const string LensLake = """
 
-                                    const float LAKE_LINE = 0.6667; // the waterline: two thirds of the frame over the water, one third under (Ivo)
+                                    const float LAKE_LINE = 0.6667; // the waterline: two thirds of the frame over the water, one third under
 
                                     // The surface: four long, smooth swells crossing at different angles and speeds, laid out on the WATER
                                     // PLANE (x and depth), not on the screen - so they come out wide and slow close to the viewer and fine and
@@ -1013,7 +1013,7 @@ public partial class AdjustedShader : SkiaShader, IDisposable
                                         float H = iResolution.y - h;
                                         float t = clamp((p.y - h) / H, 0.0, 1.0);        // 0 at the shore (far), 1 at the frame's bottom (near)
 
-                                        // the reflection foreshortened toward the bottom of the frame (Ivo, 2026-10-16): the whole picture above
+                                        // the reflection foreshortened toward the bottom of the frame: the whole picture above
                                         // the line is laid into the water, near its own size at the shore and squeezed harder and harder toward
                                         // the viewer - the compression is what reads as a surface running away in depth. Vertical only: no
                                         // trapezoid, so a face stays a face, only flattened, as on real water.
@@ -1025,10 +1025,10 @@ public partial class AdjustedShader : SkiaShader, IDisposable
                                         // which stretches reflections into the soft vertical wobble real water gives; it grows toward the viewer
                                         float calm = smoothstep(0.0, 0.06, t);
                                         float reach = s * (0.012 + 0.13 * t * t) * calm;   // perspective: almost still far off, strong close up
-                                        float dx = slope.x * reach * 2.2;                 // the ripples push the reflection sideways (Ivo)
+                                        float dx = slope.x * reach * 2.2;                 // the ripples push the reflection sideways
                                         float dy = slope.y * reach * 1.6;
 
-                                        // a trapezoid NARROWING toward the bottom (Ivo, 2026-10-16): each row below reads a wider span of the
+                                        // a trapezoid NARROWING toward the bottom: each row below reads a wider span of the
                                         // picture, so the reflection gets narrower as it gets closer - together with the vertical squeeze it
                                         // reads as the surface receding. About the frame's vertical centre line; lens_fold mirrors at the edges.
                                         float cx = iResolution.x * 0.5;
@@ -1051,7 +1051,7 @@ public partial class AdjustedShader : SkiaShader, IDisposable
                                         // a clean reflection: the picture itself, a little darker and cooler than what it reflects (water gives
                                         // back most light at a grazing angle, at the far shore, and less close up, where its own deep
                                         // blue-green shows through) - no grey wash, no flattening
-                                        // water, not a mirror (Ivo, 2026-10-16): the lake has its own deep colour, and what it gives back is
+                                        // water, not a mirror: the lake has its own deep colour, and what it gives back is
                                         // mostly LIGHT - bright things (sky, lamps, a lit face) come back strongly, dark and mid things sink into
                                         // the water. Less of the picture far off already, still less close up.
                                         half3 lake = half3(0.035, 0.085, 0.10);
