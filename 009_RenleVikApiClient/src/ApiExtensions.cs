@@ -221,8 +221,7 @@ namespace RenleVik.ApiClient
             }
             else
             {
-                HttpRequestMessage message = new HttpRequestMessage(method, url);
-                return await client.SendAsync(message, cancellationToken);
+                return await client.SendAsync(new HttpRequestMessage(method, url), cancellationToken);
             }
         }
 
@@ -263,8 +262,6 @@ namespace RenleVik.ApiClient
             {
                 message.Content = content;
             }
-
-            var cType = message.Content?.Headers.ContentType;
 
             return await client.SendAsync(message, cancellationToken);
         }

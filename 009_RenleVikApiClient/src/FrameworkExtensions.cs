@@ -25,7 +25,6 @@ namespace RenleVik.ApiClient
 
         public static void HandleDeserializationError(object sender, Newtonsoft.Json.Serialization.ErrorEventArgs errorArgs)
         {
-            var message = errorArgs.ErrorContext.Error.Message;
             // Marking the error handled lets Json.NET skip the failing member and carry on instead
             // of throwing.
             errorArgs.ErrorContext.Handled = true;
@@ -36,8 +35,8 @@ namespace RenleVik.ApiClient
             // rather than appended to or merged. Ignore drops cyclic back-references instead of
             // throwing.
             var settings = new Newtonsoft.Json.JsonSerializerSettings() { ContractResolver = resolver, Error = HandleDeserializationError, ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ObjectCreationHandling = ObjectCreationHandling.Replace };
-            var rslt = Newtonsoft.Json.JsonConvert.SerializeObject(source, settings);
-            JsonConvert.PopulateObject(rslt, target, settings);
+            var json = Newtonsoft.Json.JsonConvert.SerializeObject(source, settings);
+            JsonConvert.PopulateObject(json, target, settings);
         }
 
         public static T? Clone<T>(T source, DefaultContractResolver resolver)
@@ -49,8 +48,8 @@ namespace RenleVik.ApiClient
             }
 
             // Loop handling is needed here so cyclic graphs can be cloned without throwing.
-            var tmp = JsonConvert.SerializeObject(source, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Error = HandleDeserializationError });
-            return DeserializeObject<T>(tmp, resolver, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Error = HandleDeserializationError });
+            var json = JsonConvert.SerializeObject(source, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Error = HandleDeserializationError });
+            return DeserializeObject<T>(json, resolver, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Error = HandleDeserializationError });
         }
         public static T? DeserializeObject<T>(this string json, DefaultContractResolver resolver, JsonSerializerSettings? options = null)
         {
@@ -66,8 +65,8 @@ namespace RenleVik.ApiClient
         public static T? ConvertTo<T>(object source, DefaultContractResolver resolver)
         {
             // A null source serializes to "null" and comes back as default(T).
-            string jsontmp = JsonConvert.SerializeObject(source, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Error = HandleDeserializationError });
-            return DeserializeObject<T>(jsontmp, resolver, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Error = HandleDeserializationError });
+            string json = JsonConvert.SerializeObject(source, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Error = HandleDeserializationError });
+            return DeserializeObject<T>(json, resolver, new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Error = HandleDeserializationError });
         }
 
     }

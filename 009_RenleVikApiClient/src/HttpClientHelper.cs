@@ -223,7 +223,6 @@ namespace RenleVik.ApiClient
 			try
 			{
 				var uri = new Uri(url);
-				var escapedQueryString = Uri.EscapeDataString(uri.Query);
 
 				HttpResponseMessage response;
 				string content;
@@ -234,7 +233,7 @@ namespace RenleVik.ApiClient
 							? $"[API] POST to {uri} {logHeader}\n {PrettyJson(JsonConvert.SerializeObject(fromBody))}"
 							: $"[API] POST to {uri} {logHeader}");
 
-					HttpContent content2 = null;
+					HttpContent requestContent = null;
 
 					if (fromBody != null)
 					{
@@ -245,7 +244,7 @@ namespace RenleVik.ApiClient
 							DateTimeZoneHandling = DateTimeZoneHandling.Utc,
 							DateFormatHandling = DateFormatHandling.IsoDateFormat
 						});
-						content2 = new StringContent(json, Encoding.UTF8, "application/json");
+						requestContent = new StringContent(json, Encoding.UTF8, "application/json");
 
                         if (cancel != null)
 						{
@@ -253,7 +252,7 @@ namespace RenleVik.ApiClient
 								System.Diagnostics.Trace.WriteLine(
 									$"[REQUEST] {"Using POST with cancellation token"}");
 
-							var sendTask = myClient.PostAsync(uri, content2);
+							var sendTask = myClient.PostAsync(uri, requestContent);
 							// This polls every 10 ms instead of passing the token to PostAsync.
 							// Cancelling therefore stops only the wait: the HTTP send keeps
 							// running and its result is dropped. The OperationCanceledException
@@ -268,7 +267,7 @@ namespace RenleVik.ApiClient
 						}
 						else
 						{
-							response = await myClient.PostAsync(uri, content2);
+							response = await myClient.PostAsync(uri, requestContent);
 						}
 					}
 					else
@@ -310,7 +309,7 @@ namespace RenleVik.ApiClient
 							? $"[API] Put to {uri} {logHeader}\n {PrettyJson(JsonConvert.SerializeObject(fromBody))}"
 							: $"[API] Put to {uri} {logHeader}");
 
-					HttpContent content2 = null;
+					HttpContent requestContent = null;
 
 					if (fromBody != null)
 					{
@@ -319,7 +318,7 @@ namespace RenleVik.ApiClient
 							DateTimeZoneHandling = DateTimeZoneHandling.Utc,
 							DateFormatHandling = DateFormatHandling.IsoDateFormat
 						});
-						content2 = new StringContent(json, Encoding.UTF8, "application/json");
+						requestContent = new StringContent(json, Encoding.UTF8, "application/json");
 
 						if (cancel != null)
 						{
@@ -327,7 +326,7 @@ namespace RenleVik.ApiClient
 								System.Diagnostics.Trace.WriteLine(
 									$"[REQUEST] {"Using Put with cancellation token"}");
 
-							var sendTask = myClient.PutAsync(uri, content2);
+							var sendTask = myClient.PutAsync(uri, requestContent);
 							while (!sendTask.IsCompleted)
 							{
 								cancel.Token.ThrowIfCancellationRequested();
@@ -338,7 +337,7 @@ namespace RenleVik.ApiClient
 						}
 						else
 						{
-							response = await myClient.PutAsync(uri, content2);
+							response = await myClient.PutAsync(uri, requestContent);
 						}
 					}
 					else
@@ -592,9 +591,6 @@ namespace RenleVik.ApiClient
 			try
 			{
 				var uri = new Uri(url);
-				var escapedQueryString = Uri.EscapeDataString(uri.Query);
-				var escapedUri = Uri.EscapeUriString(url);
-				var resource = uri.Scheme + uri.Authority + uri.LocalPath + escapedQueryString;
 
 				
 				
@@ -714,9 +710,9 @@ namespace RenleVik.ApiClient
 				var serializedResult = "";
 				if(res!=null) serializedResult=JsonConvert.SerializeObject(res);
 				
-				var ret = new Exception($"{methodName} {url} {serialized} => {serializedResult}",e);
+				var error = new Exception($"{methodName} {url} {serialized} => {serializedResult}",e);
 
-				Logger?.LogError(ret, "API " + sub);
+				Logger?.LogError(error, "API " + sub);
 			}
 
 			return (res, null);
