@@ -90,7 +90,7 @@ public sealed unsafe class SharedFrameWriter : IDisposable
             _view = _file.CreateViewAccessor(0, HeaderSize + (Stride * Height), MemoryMappedFileAccess.ReadWrite);
             byte* basePointer = null;
             _view.SafeMemoryMappedViewHandle.AcquirePointer(ref basePointer);
-            var header = (Header*)(basePointer + (long)_view.PointerOffset);
+            var header = (Header*)(basePointer + _view.PointerOffset);
             // Refuses a mapping with a foreign magic or a different frame size, so a 1280x720
             // write cannot overrun it.
             if (header->Magic != Magic || header->Width != Width || header->Height != Height)

@@ -76,7 +76,7 @@ namespace ApiServer
 
                 var ancestors = Ancestors(insect.Id).Select(t => new { id = t.Id, name = t.Name, rank = t.Rank, rankLevel = t.RankLevel }).ToList();
                 var similar = catalog.Insects.Where(i => i.Id != insect.Id && Rank(i.Id, "order") == Rank(insect.Id, "order")).ToList();
-                var photo = PhotoUrls(http, insect.Id);
+                var photoUrls = PhotoUrls(http, insect.Id);
                 var full = Summary(http, insect);
                 full["ansectors"] = ancestors;
                 full["ansectorsIds"] = ancestors.Select(a => a.id).ToList();
@@ -91,7 +91,7 @@ namespace ApiServer
                     language = "en",
                     sections = insect.Sections.Select((s, n) => new
                     {
-                        _id = $"section{insect.Id}-{n}", title = s.Title, text = s.Text, images = new[] { photo[n % photo.Count] + "medium.png" }
+                        _id = $"section{insect.Id}-{n}", title = s.Title, text = s.Text, images = new[] { photoUrls[n % photoUrls.Count] + "medium.png" }
                     })
                 };
                 return Results.Json(new { success = true, insect = full });

@@ -268,8 +268,7 @@ namespace NorvoNia.Maui.Infrastructure.Controls
                 var clip = ClipWith as RoundRectangleGeometry;
                 if (clip != null)
                 {
-                    var path = new RoundRectangleGeometry(clip.CornerRadius, new Rect(0, 0, Width, Height));
-                    Clip = path;
+                    Clip = new RoundRectangleGeometry(clip.CornerRadius, new Rect(0, 0, Width, Height));
                 }
                 else Clip = null;
             }

@@ -16,7 +16,7 @@ namespace RenleVik.SDK.Models
         public override ImportedNode ReadJson(JsonReader reader, Type objectType, ImportedNode existingValue, bool hasExistingValue, JsonSerializer serializer)
         {
             var node = new ImportedNode();
-            var jsonObj = (JObject)JObject.Load(reader);
+            var jsonObj = JObject.Load(reader);
 
             // Each field is read as a string and converted with ToInteger, so numeric values given
             // as JSON strings are accepted too.

@@ -124,8 +124,7 @@ public class LazyView<TView> : LazyViewBase, ILazyTab
             // again.
             IsLazyLoaded = true;
 
-            var view = Activator.CreateInstance<TView>();
-            Content = view;
+            Content = Activator.CreateInstance<TView>();
             
         }
         catch (Exception ex)
