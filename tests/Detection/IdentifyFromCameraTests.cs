@@ -16,7 +16,7 @@ namespace MLInsects.Tests.Detection;
 /// <summary>The app as the host starts it once for these tests (a fresh data folder); pictures made here.</summary>
 public sealed class DetectionHostFixture : IDisposable
 {
-    public readonly string Folder = Directory.CreateTempSubdirectory("h7-detect").FullName;
+    public readonly string Folder = Directory.CreateTempSubdirectory("detect").FullName;
     public readonly HostApp Host;
 
     public DetectionHostFixture()

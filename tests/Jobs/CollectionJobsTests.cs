@@ -36,7 +36,7 @@ public class CollectionJobsTests
     /// </summary>
     internal static void SaveFind(HostApp host)
     {
-        var picture = Path.Combine(Path.GetTempPath(), $"h8-{Guid.NewGuid():N}.png");
+        var picture = Path.Combine(Path.GetTempPath(), $"collection-find-{Guid.NewGuid():N}.png");
         using (var bitmap = new SKBitmap(120, 90))
         {
             bitmap.Erase(new SKColor(38, 115, 217));
@@ -118,7 +118,7 @@ public class CollectionRestartTests
     [Fact]
     public void A_saved_find_and_its_photo_are_in_the_collection_after_a_restart()
     {
-        var data = Directory.CreateTempSubdirectory("h8-restart").FullName;
+        var data = Directory.CreateTempSubdirectory("collection-restart").FullName;
         try
         {
             using (var host = StartPastPaywall(data))
