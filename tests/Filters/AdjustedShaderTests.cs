@@ -4,7 +4,7 @@ using Xunit;
 
 namespace MLInsects.Tests.Filters;
 
-/// <summary>003's filter painted over a picture on SkiaSharp's raster, as the README's example does.</summary>
+/// <summary>DrawnFilters' filter painted over a picture on SkiaSharp's raster, as the README's example does.</summary>
 public class AdjustedShaderTests
 {
     static SKBitmap Paint(AdjustedShader filter)

@@ -1,4 +1,4 @@
-// Stand-in for the analytics SDK's Java side (com/amplitude/api/Amplitude and its clients), reached through the 006 binding.
+// Stand-in for the analytics SDK's Java side (com/amplitude/api/Amplitude and its clients), reached through the NorvoNia.Maui.Amplitude.AndroidSdk binding.
 using Java.Interop;
 
 namespace Analytics

@@ -6,7 +6,7 @@ import json, os, sqlite3, struct, zlib
 
 ROOT = os.path.abspath(os.path.join(os.path.dirname(__file__), "..", "..", ".."))
 DATA = os.path.dirname(os.path.abspath(__file__))
-ML = os.path.join(ROOT, "010_MLInsects", "src", "Resources", "Raw", "ML")
+ML = os.path.join(ROOT, "MLInsects", "src", "Resources", "Raw", "ML")
 STAMP = "2024-01-01 00:00:00"
 
 PHYLUM, CLASS, ORDER, FAMILY, GENUS, SPECIES = 60, 50, 40, 30, 20, 10

@@ -1,4 +1,4 @@
-// Stand-in for the drawn-UI framework's runtime shader base (used by 003's AdjustedShader): compiles SkSL code with
+// Stand-in for the drawn-UI framework's runtime shader base (used by DrawnFilters' AdjustedShader): compiles SkSL code with
 // SkiaSharp and fills the canvas uniforms (iResolution, iImageResolution) and the picture child (iImage1).
 using SkiaSharp;
 

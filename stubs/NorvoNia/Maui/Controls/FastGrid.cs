@@ -1,4 +1,4 @@
-// Stand-in for the maker's controls library (NorvoNia.Maui.Controls, not in the repo): the grid 007's views container builds on.
+// Stand-in for the maker's controls library (NorvoNia.Maui.Controls, not in the repo): the grid NorvoNia.Maui.Infrastructure's views container builds on.
 namespace NorvoNia.Maui.Controls;
 
 /// <summary>
