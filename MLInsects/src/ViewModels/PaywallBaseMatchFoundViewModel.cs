@@ -57,18 +57,13 @@ public class PaywallBaseMatchFoundViewModel : PaywallBaseViewModel
             {
                 await OpenAnotherPaywallAsync();
             });
-
-            // Releases the lock taken in the constructor so detection can resume after leaving
-            // this paywall.
-            _vm.UnlockDetection();
-
-            return false;
         }
-        else
-        {
-            _vm.UnlockDetection();
-            return false;
-        }
+
+        // Releases the lock taken in the constructor so detection can resume after leaving
+        // this paywall.
+        _vm.UnlockDetection();
+
+        return false;
     }
 
     private bool CanClose
